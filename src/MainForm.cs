@@ -64,6 +64,7 @@ public sealed partial class MainForm : Form
         notifyIcon1.Text = AppStartup.AppTitle;
 
         loadVersionInfo();
+        checkUpdate();
 
         // 加载公告和广告
         webBrowser1.Url = new Uri(AppStartup.PrimaryLabel + StringLookup.Decode(529250622) + AppStartup.AppProductName + StringLookup.Decode(529250773) + AppStartup.BuildNumber);
@@ -511,6 +512,7 @@ public sealed partial class MainForm : Form
                     AppStartup.ExtraNoteOne = StringLookup.Decode(529254969);
                     linkLabel1.Text = AppStartup.ExtraNoteThree + StringLookup.Decode(529240852) + AppStartup.ExtraNoteSeven + StringLookup.Decode(529240863);
                     linkLabel1.ForeColor = Color.Blue;
+                    linkLabel1.Visible = true;
                 }
                 else
                 {
@@ -546,6 +548,7 @@ public sealed partial class MainForm : Form
     #region updateUnavailable
     private void updateUnavailable()
     {
+        linkLabel1.Visible = false;
     }
     #endregion
 

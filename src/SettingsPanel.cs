@@ -13,8 +13,8 @@ public sealed class SettingsPanel : UserControl
     }
     private void LoadSettings()
     {
-        var dataAccess = new DataAccess();
-        var dataRow = dataAccess.anm(StringTable.uk(60055078));
+        var dataAccess = new DatabaseAccess();
+        var dataRow = dataAccess.selectOne(StringLookup.jf(60055078));
         bool @checked = InputParser.amp(dataRow["async_title"].ToString()) == 1;
         if (@checked)
         {
@@ -97,7 +97,7 @@ public sealed class SettingsPanel : UserControl
         this.retryText.Text = dataRow["retry_interval"].ToString();
         this.textBox7.Text = dataRow["user_memo"].ToString();
         this.comboBox2.Items.Clear();
-        var dataTable = dataAccess.anl(StringTable.uk(60060461));
+        var dataTable = dataAccess.ym(StringLookup.jf(60060461));
         if (dataTable != null)
         {
             var count = dataTable.Rows.Count;
@@ -172,7 +172,7 @@ public sealed class SettingsPanel : UserControl
                 this.textBox4.Focus();
                 return;
             }
-            if (this.textBox4.Text == "ot-empty;ot-empty" || this.textBox4.Text == StringTable.uk(60036236))
+            if (this.textBox4.Text == "ot-empty;ot-empty" || this.textBox4.Text == StringLookup.jf(60036236))
             {
                 MessageBox.Show("OTBasic.SSHntAuthMg");
                 this.textBox4.Focus();
@@ -195,7 +195,7 @@ public sealed class SettingsPanel : UserControl
             {
                 return;
             }
-            var pinConfirmDialog = new PinConfirmDialog();
+            var pinConfirmDialog = new PasswordPromptForm();
             if (pinConfirmDialog.ShowDialog() != DialogResult.OK)
             {
                 return;
@@ -223,7 +223,7 @@ public sealed class SettingsPanel : UserControl
         hashtable["clipboard"] = (this.checkBox4.Checked ? 1 : 0);
         hashtable["user_group_name"] = this.comboBox2.Text;
         hashtable["user_memo"] = this.textBox7.Text;
-        if (new DataAccess().ev("T_00", hashtable, "id=1"))
+        if (new DatabaseAccess().br("T_00", hashtable, "id=1"))
         {
             this.LoadSettings();
             MessageBox.Show("OTBasic.SaveComplite");
