@@ -38,14 +38,10 @@ public class HelpersTests
     {
         TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
-        TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
-        closed.Start();
-        int closedPort = ((IPEndPoint)closed.LocalEndpoint).Port;
-        closed.Stop();
         try
         {
             Assert.True(Helpers.xy("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port));
-            Assert.False(Helpers.xy("127.0.0.1", closedPort));
+            Assert.False(Helpers.xy("127.0.0.1", TestDb.ClosedPort()));
         }
         finally
         {

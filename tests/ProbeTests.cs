@@ -37,17 +37,13 @@ public class ProbeTests
     {
         TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
-        TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
-        closed.Start();
-        string closedPort = ((IPEndPoint)closed.LocalEndpoint).Port.ToString();
-        closed.Stop();
         try
         {
             PageManagerControl control = new PageManagerControl();
             AddRow(control, StringLookup.jf(529242720), StringLookup.jf(529242741), string.Empty, StringLookup.jf(529239537));
             // The online cells already hold each probe's answer, so no hidden statement runs.
             AddRow(control, StringLookup.jf(529242921), StringLookup.jf(529241785), ((IPEndPoint)listener.LocalEndpoint).Port.ToString(), "127.0.0.1");
-            AddRow(control, StringLookup.jf(529242921), StringLookup.jf(529239537), closedPort, "127.0.0.1");
+            AddRow(control, StringLookup.jf(529242921), StringLookup.jf(529239537), TestDb.ClosedPort().ToString(), "127.0.0.1");
             typeof(PageManagerControl).GetField("probe_run_id", Private).SetValue(control, 2);
             Run(control, 1);
             Assert.Equal("before", State(control, 1));

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using Mono.Data.Sqlite;
@@ -70,6 +72,19 @@ internal sealed class TestDb : IDisposable
     public void Dispose()
     {
         Environment.CurrentDirectory = this.previous;
+        Directory.Delete(this.Folder, true);
+    }
+
+    /// <summary>
+    /// A port on 127.0.0.1 that nothing listens on.
+    /// </summary>
+    public static int ClosedPort()
+    {
+        TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        return port;
     }
 
     public static T Field<T>(object owner, string name)
