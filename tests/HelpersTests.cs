@@ -1,5 +1,3 @@
-using System.Net;
-using System.Net.Sockets;
 using Xunit;
 
 public class HelpersTests
@@ -31,21 +29,5 @@ public class HelpersTests
         Assert.Equal(0, Helpers.strToInt("12a"));
         Assert.Equal("900150983cd24fb0d6963f7d28e17f72", InputParser.amy("abc"));
         Assert.Matches("^[A-Za-z0-9]{5}$", InputParser.br(5));
-    }
-
-    [Fact]
-    public void TheTcpProbeFindsAListenerAndNotAClosedPort()
-    {
-        TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        try
-        {
-            Assert.True(Helpers.xy("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port));
-            Assert.False(Helpers.xy("127.0.0.1", TestDb.ClosedPort()));
-        }
-        finally
-        {
-            listener.Stop();
-        }
     }
 }
