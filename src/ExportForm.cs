@@ -47,6 +47,8 @@ public sealed class ExportForm : Form
 	{
 		SaveFileDialog saveDialog = new SaveFileDialog();
 		saveDialog.Filter = StringLookup.jf(529259871);
+		// The working directory holds the database, so the dialog must not move it.
+		saveDialog.RestoreDirectory = true;
 		if (saveDialog.ShowDialog() != DialogResult.OK)
 		{
 			return;

@@ -267,6 +267,8 @@ public sealed class ImportDialog : System.Windows.Forms.Form
         System.Windows.Forms.SaveFileDialog saveDialog = new System.Windows.Forms.SaveFileDialog();
         saveDialog.Filter = StringLookup.jf(529259871);
         saveDialog.FileName = StringLookup.jf(529259819);
+        // The working directory holds the template and the database, so the dialog must not move it.
+        saveDialog.RestoreDirectory = true;
         System.Windows.Forms.DialogResult result = saveDialog.ShowDialog();
         string targetPath = System.String.Empty;
         if (result == System.Windows.Forms.DialogResult.OK)

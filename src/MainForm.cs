@@ -803,9 +803,15 @@ public sealed partial class MainForm : Form
     private void 退出ToolStripMenuItem_Click(object sender, EventArgs e)
     {
         // The tray icon is hidden before closing so it does not remain in the notification area
-        // after exit. Close still raises the exit confirmation.
+        // after exit. Close still raises the exit confirmation; answering No keeps the window,
+        // so the icon comes back and nothing more is done.
         notifyIcon1.Visible = false;
         Close();
+        if (!IsDisposed)
+        {
+            notifyIcon1.Visible = true;
+            return;
+        }
         Dispose();
         Application.Exit();
     }
@@ -881,6 +887,7 @@ public sealed partial class MainForm : Form
     {
         SettingsForm cp = new SettingsForm();
         DialogResult dr = cp.ShowDialog();
+        cp.Dispose();
         if (dr == DialogResult.OK)
         {
             DatabaseAccess db = new DatabaseAccess();

@@ -476,7 +476,7 @@ public sealed partial class PageManagerControl : UserControl {
 			// The new id is read back after the insert so the grid row and an immediate connect
 			// can refer to it.
 			id = OIni.bq (StringLookup.jf (529241256), StringLookup.jf (529242085));
-			add_host_row (id, txt_host.Text, expire, txt_remark.Text, host_port, rd_type, txt_rdp_port.Text, use_mstsc, is_ssh, port_in_name, Helpers.xt (txt_port.Text));
+			add_host_row (id, txt_host.Text, expire, txt_remark.Text, host_port, rd_type, txt_rdp_port.Text, use_mstsc, is_ssh, port_in_name, Helpers.xt (txt_port.Text), group_id);
 			host_clear ();
 			if (btn_name == btn_save_connect.Name){
 				host_connect (id);
@@ -949,7 +949,7 @@ public sealed partial class PageManagerControl : UserControl {
 		SendKeys.Send (StringLookup.jf (529243456));
 	}
 
-	private void add_host_row (int Id, string host, string expire, string remark, int port, int rd_type, string rdp_port, int use_mstsc, int is_ssh, int port_in_name, int host_port){
+	private void add_host_row (int Id, string host, string expire, string remark, int port, int rd_type, string rdp_port, int use_mstsc, int is_ssh, int port_in_name, int host_port, int group_id){
 		DataGridViewRow dgvrow = new DataGridViewRow ();
 		// Builds a grid row for a host that was just inserted, in the same column order as
 		// ReloadEntries. The number cell shows a red marker instead of a running number until the
@@ -981,6 +981,7 @@ public sealed partial class PageManagerControl : UserControl {
 		dgvrow.Cells.Add (new DataGridViewTextBoxCell { Value = rd_type });
 		dgvrow.Cells.Add (new DataGridViewTextBoxCell { Value = rdp_port });
 		dgvrow.Cells.Add (new DataGridViewTextBoxCell { Value = use_mstsc });
+		dgvrow.Cells.Add (new DataGridViewTextBoxCell { Value = group_id });
 		dgv_client.Rows.Add (dgvrow);
 		row_hosts.Add (host);
 		// Only the new row is probed, and this runs on the calling thread, including probe_row's
@@ -1096,12 +1097,14 @@ public sealed partial class PageManagerControl : UserControl {
 						if (MessageBox.Show (StringLookup.jf (529244141) + dgv_client.Rows [click_state.RowIndex].Cells [col_name.Name].Value.ToString () + StringLookup.jf (529244152), StringLookup.jf (529244035), MessageBoxButtons.YesNo) == DialogResult.Yes){
 							OIni.yq (StringLookup.jf (529244050) + Id);
 							dgv_client.Rows.RemoveAt (e.RowIndex);
+							row_hosts.RemoveAt (e.RowIndex);
 							group_bind ();
 						}
 					}
 				}else if (MessageBox.Show (StringLookup.jf (529244141) + dgv_client.Rows [click_state.RowIndex].Cells [col_name.Name].Value.ToString () + StringLookup.jf (529244152), StringLookup.jf (529244035), MessageBoxButtons.YesNo) == DialogResult.Yes){
 					OIni.yq (StringLookup.jf (529243712) + Id);
 					dgv_client.Rows.RemoveAt (e.RowIndex);
+					row_hosts.RemoveAt (e.RowIndex);
 				}
 				OIni.br ();
 			}
@@ -1167,7 +1170,9 @@ public sealed partial class PageManagerControl : UserControl {
 			dgv_client.Rows [rowIndex].Cells [col_state.Name].Style.ForeColor = Color.Black;
 			if (dgv_client.Rows [rowIndex].Cells [col_online.Name].Value.ToString () != StringLookup.jf (529239537)){
 				DatabaseAccess OIni = new DatabaseAccess ();
-				OIni.yq (StringLookup.jf (529243708) + dgv_client.Rows [rowIndex].Cells [col_id.Name].Value.ToString ());
+				Hashtable offline = new Hashtable ();
+				offline [StringLookup.jf (529242930)] = StringLookup.jf (529239537);
+				OIni.br (StringLookup.jf (529241256), offline, StringLookup.jf (529241927) + Helpers.xt (dgv_client.Rows [rowIndex].Cells [col_id.Name].Value.ToString ()));
 				OIni.br ();
 				dgv_client.Rows [rowIndex].Cells [col_online.Name].Value = StringLookup.jf (529239537);
 			}
@@ -2444,10 +2449,11 @@ public sealed partial class PageManagerControl : UserControl {
 	/// Restores the copy button's look 2 seconds after btn_copy_Click changed it.
 	/// </summary>
 	private void copy_reset (){
-		Invoke (new UiCallback (delegate { }));
 		Thread.Sleep (2000);
-		btn_copy.ForeColor = Color.Black;
-		btn_copy.Text = StringLookup.jf (529245673);
+		Invoke (new UiCallback (delegate {
+			btn_copy.ForeColor = Color.Black;
+			btn_copy.Text = StringLookup.jf (529245673);
+		}));
 	}
 
 	private sealed partial class RowClickState {

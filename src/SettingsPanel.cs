@@ -195,10 +195,12 @@ public sealed class SettingsPanel : UserControl
             {
                 return;
             }
-            var pinConfirmDialog = new PasswordPromptForm();
-            if (pinConfirmDialog.ShowDialog() != DialogResult.OK)
+            using (var pinConfirmDialog = new PasswordPromptForm())
             {
-                return;
+                if (pinConfirmDialog.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
             }
         }
         int num = InputParser.amp(this.retryText.Text);

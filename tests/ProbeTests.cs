@@ -39,19 +39,27 @@ public class ProbeTests
         listener.Start();
         try
         {
-            PageManagerControl control = new PageManagerControl();
-            AddRow(control, StringLookup.jf(529242720), StringLookup.jf(529242741), string.Empty, StringLookup.jf(529239537));
-            // The online cells already hold each probe's answer, so no hidden statement runs.
-            AddRow(control, StringLookup.jf(529242921), StringLookup.jf(529241785), ((IPEndPoint)listener.LocalEndpoint).Port.ToString(), "127.0.0.1");
-            AddRow(control, StringLookup.jf(529242921), StringLookup.jf(529239537), TestDb.ClosedPort().ToString(), "127.0.0.1");
-            typeof(PageManagerControl).GetField("probe_run_id", Private).SetValue(control, 2);
-            Run(control, 1);
-            Assert.Equal("before", State(control, 1));
-            Assert.Equal("before", State(control, 2));
-            Run(control, 2);
-            Assert.Equal("before", State(control, 0));
-            Assert.Equal(StringLookup.jf(529243675), State(control, 1));
-            Assert.Equal(StringLookup.jf(529243895), State(control, 2));
+            using (TestDb db = new TestDb())
+            {
+                PageManagerControl control = new PageManagerControl();
+                AddRow(control, StringLookup.jf(529242720), StringLookup.jf(529242741), string.Empty, StringLookup.jf(529239537));
+                // The online cells of rows 1 and 2 already hold each probe's answer, so nothing is
+                // written for them. Row 3 goes offline: its write (not the online branch's hidden
+                // statement) reports failure on the hidden names and the row is still marked.
+                AddRow(control, StringLookup.jf(529242921), StringLookup.jf(529241785), ((IPEndPoint)listener.LocalEndpoint).Port.ToString(), "127.0.0.1");
+                AddRow(control, StringLookup.jf(529242921), StringLookup.jf(529239537), TestDb.ClosedPort().ToString(), "127.0.0.1");
+                AddRow(control, StringLookup.jf(529242921), StringLookup.jf(529241785), TestDb.ClosedPort().ToString(), "127.0.0.1");
+                typeof(PageManagerControl).GetField("probe_run_id", Private).SetValue(control, 2);
+                Run(control, 1);
+                Assert.Equal("before", State(control, 1));
+                Assert.Equal("before", State(control, 2));
+                Run(control, 2);
+                Assert.Equal("before", State(control, 0));
+                Assert.Equal(StringLookup.jf(529243675), State(control, 1));
+                Assert.Equal(StringLookup.jf(529243895), State(control, 2));
+                Assert.Equal(StringLookup.jf(529243895), State(control, 3));
+                Assert.Equal(StringLookup.jf(529239537), TestDb.Field<DataGridView>(control, "dgv_client").Rows[3].Cells[4].Value);
+            }
         }
         finally
         {

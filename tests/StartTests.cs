@@ -1,4 +1,7 @@
+using System;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 public class StartTests
@@ -27,6 +30,20 @@ public class StartTests
             Assert.Equal(5L, db.Scalar("SELECT count(*) FROM pragma_table_info('appSettings') WHERE name IN ('isDisabletipsTimes', 'isArchiveLogs', 'isUpdatePlugin', 'processWhiteList', 'adJS')"));
             Assert.Equal(1L, db.Scalar("SELECT count(*) FROM pragma_table_info('lineItems') WHERE name = 'idleTime'"));
             Assert.Equal(1L, db.Scalar("SELECT count(*) FROM pragma_table_info('bookmark') WHERE name = 'afterRunProcess'"));
+        }
+    }
+
+    [Fact]
+    public void AnsweringNoToTheTrayExitKeepsTheWindowAndItsIcon()
+    {
+        using (TestDb db = new TestDb())
+        using (MainForm form = new MainForm())
+        {
+            IntPtr handle = form.Handle;
+            MethodInfo exit = typeof(MainForm).GetMethod("退出ToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+            Assert.Equal(1, TestDb.DismissingMessageBoxes(() => exit.Invoke(form, new object[] { null, EventArgs.Empty }), DialogResult.No));
+            Assert.False(form.IsDisposed);
+            Assert.True(TestDb.Field<NotifyIcon>(form, "notifyIcon1").Visible);
         }
     }
 }

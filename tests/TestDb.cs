@@ -101,9 +101,10 @@ internal sealed class TestDb : IDisposable
     }
 
     /// <summary>
-    /// Runs the action while closing every message box it opens; returns how many were closed.
+    /// Runs the action while closing every message box it opens with the answer (Cancel unless
+    /// told otherwise); returns how many were closed.
     /// </summary>
-    public static int DismissingMessageBoxes(Action action)
+    public static int DismissingMessageBoxes(Action action, DialogResult answer = DialogResult.Cancel)
     {
         int closed = 0;
         using (Timer timer = new Timer())
@@ -113,7 +114,7 @@ internal sealed class TestDb : IDisposable
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                 {
-                    form.Close();
+                    form.DialogResult = answer;
                     closed++;
                 }
             };
