@@ -40,7 +40,7 @@ public sealed class DatabaseAccess
     /// <summary>
     /// Ends the object's work: the connection is closed, and a later call opens a new one.
     /// </summary>
-    public void br()
+    public void close()
     {
         if (this.connection != null)
         {
@@ -52,9 +52,9 @@ public sealed class DatabaseAccess
     /// <summary>
     /// All rows of the query, or null when it gives none.
     /// </summary>
-    public DataTable ym(string sql)
+    public DataTable selectAll(string sql)
     {
-        DataTable table = this.bq(sql, false);
+        DataTable table = this.selectTable(sql, false);
         return table.Rows.Count > 0 ? table : null;
     }
 
@@ -63,19 +63,14 @@ public sealed class DatabaseAccess
     /// </summary>
     public DataRow selectOne(string sql)
     {
-        DataTable table = this.ym(sql);
+        DataTable table = this.selectAll(sql);
         return table == null ? null : table.Rows[0];
-    }
-
-    public DataRow yn(string sql)
-    {
-        return this.selectOne(sql);
     }
 
     /// <summary>
     /// The first column of the first row as text; empty when there is none.
     /// </summary>
-    public string yo(string sql)
+    public string selectScalar(string sql)
     {
         using (SqliteCommand command = this.Command(sql, null))
         {
@@ -95,11 +90,6 @@ public sealed class DatabaseAccess
         }
     }
 
-    public int yq(string sql)
-    {
-        return this.executeNonQuery(sql);
-    }
-
     /// <summary>
     /// The text made safe inside a single-quoted SQL literal.
     /// </summary>
@@ -108,15 +98,10 @@ public sealed class DatabaseAccess
         return text.Replace("'", "''");
     }
 
-    public string br(string text)
-    {
-        return this.escape(text);
-    }
-
     /// <summary>
     /// Inserts one row of the table from the key/value pairs.
     /// </summary>
-    public bool br(string table, Hashtable values)
+    public bool insert(string table, Hashtable values)
     {
         string columns = string.Empty;
         string names = string.Empty;
@@ -133,7 +118,7 @@ public sealed class DatabaseAccess
     /// Updates the rows matching where (every row when it is empty) with the pairs; true when a
     /// row changed.
     /// </summary>
-    public bool br(string table, Hashtable values, string where)
+    public bool update(string table, Hashtable values, string where)
     {
         string sets = string.Empty;
         int i = 0;
@@ -162,24 +147,24 @@ public sealed class DatabaseAccess
     /// <summary>
     /// The largest value of the column, 0 for an empty table.
     /// </summary>
-    public int bq(string table, string column)
+    public int maxValue(string table, string column)
     {
-        return Helpers.strToInt(this.yo("SELECT MAX(\"" + column + "\") FROM \"" + table + "\""));
+        return Helpers.strToInt(this.selectScalar("SELECT MAX(\"" + column + "\") FROM \"" + table + "\""));
     }
 
     /// <summary>
     /// The column's value in the first row matching where, or in the first row when where is
     /// empty; empty text when there is none.
     /// </summary>
-    public string bq(string table, string column, string where)
+    public string selectValue(string table, string column, string where)
     {
-        return this.yo("SELECT \"" + column + "\" FROM \"" + table + "\"" + (where == string.Empty ? string.Empty : " WHERE " + where) + " LIMIT 1");
+        return this.selectScalar("SELECT \"" + column + "\" FROM \"" + table + "\"" + (where == string.Empty ? string.Empty : " WHERE " + where) + " LIMIT 1");
     }
 
     /// <summary>
     /// The query's result as a table that carries the query's columns, even when it has no rows.
     /// </summary>
-    public DataTable bq(string sql, bool schema)
+    public DataTable selectTable(string sql, bool schema)
     {
         DataTable table = new DataTable();
         using (SqliteDataAdapter adapter = new SqliteDataAdapter(this.Command(sql, null)))
@@ -196,7 +181,7 @@ public sealed class DatabaseAccess
     /// <summary>
     /// Inserts every row of rows into the table in one transaction: all are written, or none.
     /// </summary>
-    public bool bq(string table, DataTable rows)
+    public bool insertRows(string table, DataTable rows)
     {
         SqliteTransaction transaction = this.Connection().BeginTransaction();
         try
@@ -211,7 +196,7 @@ public sealed class DatabaseAccess
                         values[column.ColumnName] = row[column];
                     }
                 }
-                if (!this.br(table, values))
+                if (!this.insert(table, values))
                 {
                     transaction.Rollback();
                     return false;

@@ -18,7 +18,7 @@ namespace DataProtection
         /// The text's UTF-16 bytes protected for the current user, written as BitConverter writes
         /// bytes.
         /// </summary>
-        public static string wy(ProtectionFlags flags, string text, byte[] entropy, string description)
+        public static string protect(ProtectionFlags flags, string text, byte[] entropy, string description)
         {
             return BitConverter.ToString(ProtectedData.Protect(Encoding.Unicode.GetBytes(text), entropy, DataProtectionScope.CurrentUser));
         }

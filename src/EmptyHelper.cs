@@ -9,7 +9,7 @@ internal static class EmptyHelper
     /// <summary>
     /// Writes the text to the file, replacing it; false when it can't.
     /// </summary>
-    public static bool xn(string text, string path)
+    public static bool writeFile(string text, string path)
     {
         try
         {
@@ -22,7 +22,7 @@ internal static class EmptyHelper
         }
     }
 
-    public static string be(string path)
+    public static string readFile(string path)
     {
         return File.ReadAllText(path);
     }

@@ -58,7 +58,7 @@ public sealed class ExportForm : Form
 		string[] columns = new string[] { StringLookup.jf(529241155), StringLookup.jf(529241171), StringLookup.jf(529241191), StringLookup.jf(529241205), StringLookup.jf(529241095), StringLookup.jf(529241121), StringLookup.jf(529241139), StringLookup.jf(529241236) };
 		string separator = StringLookup.jf(529238085);
 		string text = string.Join(separator, columns);
-		DataTable hosts = new DatabaseAccess().ym("select * from " + StringLookup.jf(529241256));
+		DataTable hosts = new DatabaseAccess().selectAll("select * from " + StringLookup.jf(529241256));
 		if (hosts != null)
 		{
 			foreach (DataRow host in hosts.Rows)
@@ -71,12 +71,12 @@ public sealed class ExportForm : Form
 				// The import encrypts passwords again, so flagged ones are written decrypted.
 				if (host[StringLookup.jf(529241110)].ToString() == StringLookup.jf(529241513))
 				{
-					fields[4] = Helpers.bm(StringLookup.jf(529241748), fields[4]);
+					fields[4] = Helpers.cryptPassword(StringLookup.jf(529241748), fields[4]);
 				}
 				text = text + Environment.NewLine + string.Join(separator, fields);
 			}
 		}
-		if (!EmptyHelper.xn(text, saveDialog.FileName))
+		if (!EmptyHelper.writeFile(text, saveDialog.FileName))
 		{
 			MessageBox.Show("导出失败！");
 			return;

@@ -24,22 +24,12 @@ internal static class Helpers
         return int.TryParse(text, out value) ? value : 0;
     }
 
-    public static int xt(string text)
-    {
-        return Helpers.strToInt(text);
-    }
-
     /// <summary>
     /// Splits on the whole separator text and keeps empty parts, so fixed positions stay in place.
     /// </summary>
     public static string[] splitString(string text, string separator)
     {
         return text.Split(new string[] { separator }, StringSplitOptions.None);
-    }
-
-    public static string[] xx(string text, string separator)
-    {
-        return Helpers.splitString(text, separator);
     }
 
     public static bool strOk(string text)
@@ -75,12 +65,12 @@ internal static class Helpers
         return File.GetLastWriteTime(typeof(Helpers).Assembly.Location).ToString(format);
     }
 
-    public static string yd(string format)
+    public static string dateNow(string format)
     {
         return DateTime.Now.ToString(format);
     }
 
-    public static bool bi(string text)
+    public static bool isDate(string text)
     {
         DateTime date;
         return DateTime.TryParse(text, out date);
@@ -89,7 +79,7 @@ internal static class Helpers
     /// <summary>
     /// The text with every match of the regular expression removed.
     /// </summary>
-    public static string bi(string text, string pattern)
+    public static string regexRemove(string text, string pattern)
     {
         return Regex.Replace(text, pattern, string.Empty);
     }
@@ -97,7 +87,7 @@ internal static class Helpers
     /// <summary>
     /// Whole days from date b to date a, negative when a is earlier.
     /// </summary>
-    public static int xq(string a, string b)
+    public static int dayDiff(string a, string b)
     {
         return (DateTime.Parse(a).Date - DateTime.Parse(b).Date).Days;
     }
@@ -106,7 +96,7 @@ internal static class Helpers
     /// The stored-password cipher: the decrypt token turns Base64 cipher text back into the
     /// password, any other mode encrypts the text.
     /// </summary>
-    public static string bm(string mode, string text)
+    public static string cryptPassword(string mode, string text)
     {
         using (Rijndael cipher = Rijndael.Create())
         using (Rfc2898DeriveBytes key = new Rfc2898DeriveBytes("RemoteHosts.Helpers.bm", Encoding.UTF8.GetBytes("host-password"), 1000))
@@ -123,7 +113,7 @@ internal static class Helpers
         }
     }
 
-    public static void xv(string text)
+    public static void copyText(string text)
     {
         Clipboard.SetText(text);
     }
@@ -131,7 +121,7 @@ internal static class Helpers
     /// <summary>
     /// True when a TCP connection to host:port opens within 3 seconds.
     /// </summary>
-    public static bool xy(string host, int port)
+    public static bool portOpen(string host, int port)
     {
         using (TcpClient client = new TcpClient())
         {
@@ -155,7 +145,7 @@ internal static class Helpers
     /// <summary>
     /// True when the host answers a ping within 3 seconds.
     /// </summary>
-    public static bool ye(string host)
+    public static bool ping(string host)
     {
         try
         {

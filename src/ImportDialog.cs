@@ -233,7 +233,7 @@ public sealed class ImportDialog : System.Windows.Forms.Form
     private void ImportDialog_Load(object sender, System.EventArgs e)
     {
         DatabaseAccess db = new DatabaseAccess();
-        System.Data.DataTable groups = db.ym(StringLookup.jf(529259237));
+        System.Data.DataTable groups = db.selectAll(StringLookup.jf(529259237));
         if (groups != null)
         {
             this.listGroups.Items.Clear();
@@ -295,19 +295,19 @@ public sealed class ImportDialog : System.Windows.Forms.Form
             DatabaseAccess db = new DatabaseAccess();
             // Empty table with the server schema. Rows collect here and are saved in a single call
             // at the end.
-            System.Data.DataTable serverTable = db.bq(StringLookup.jf(529259982), true);
+            System.Data.DataTable serverTable = db.selectTable(StringLookup.jf(529259982), true);
             serverTable.Clear();
             // Sort order continues from the stored value, and each accepted row adds 10. For
             // example, a start of 100 gives 110, 120 and 130 for three rows.
-            int sortOrder = db.bq(StringLookup.jf(529241256), StringLookup.jf(529241242));
+            int sortOrder = db.maxValue(StringLookup.jf(529241256), StringLookup.jf(529241242));
             int totalCount = 0;
             string malformedLines = System.String.Empty;
             string rejectedLines = System.String.Empty;
             // Text-template branch. The first line is a header and is always skipped.
             if (extension == StringLookup.jf(529259631))
             {
-                string fileText = EmptyHelper.be(fileName);
-                string[] lines = Helpers.xx(fileText, System.Environment.NewLine);
+                string fileText = EmptyHelper.readFile(fileName);
+                string[] lines = Helpers.splitString(fileText, System.Environment.NewLine);
                 int lineCount = lines.Length;
                 // A file with no data line below the header is refused before anything is counted.
                 if (lineCount <= 1)
@@ -322,7 +322,7 @@ public sealed class ImportDialog : System.Windows.Forms.Form
                     if (lines[i].Length >= 3)
                     {
                         totalCount++;
-                        string[] fields = Helpers.xx(lines[i], StringLookup.jf(529238085));
+                        string[] fields = Helpers.splitString(lines[i], StringLookup.jf(529238085));
                         // A row needs at least 8 fields. Shorter rows are listed as malformed.
                         if (fields.Length < 8)
                         {
@@ -341,7 +341,7 @@ public sealed class ImportDialog : System.Windows.Forms.Form
                             // If the encrypted form is longer than 255 characters, the raw value
                             // is stored with an empty flag. Otherwise the encrypted value is
                             // stored with the flag set, so readers know which form they hold.
-                            string encryptedPassword = Helpers.bm(StringLookup.jf(529237044), fields[4]);
+                            string encryptedPassword = Helpers.cryptPassword(StringLookup.jf(529237044), fields[4]);
                             if (encryptedPassword.Length > 255)
                             {
                                 password = fields[4];
@@ -353,11 +353,11 @@ public sealed class ImportDialog : System.Windows.Forms.Form
                                 passwordFlag = StringLookup.jf(529241513);
                             }
                             sortOrder += 10;
-                            int port = Helpers.xt(fields[2]);
-                            int secondPort = Helpers.xt(fields[6]);
+                            int port = Helpers.strToInt(fields[2]);
+                            int secondPort = Helpers.strToInt(fields[6]);
                             System.Data.DataRow newRow = serverTable.NewRow();
-                            newRow[StringLookup.jf(529241520)] = Helpers.yd(System.String.Empty);
-                            newRow[StringLookup.jf(529241155)] = Helpers.xt(fields[0]);
+                            newRow[StringLookup.jf(529241520)] = Helpers.dateNow(System.String.Empty);
+                            newRow[StringLookup.jf(529241155)] = Helpers.strToInt(fields[0]);
                             newRow[StringLookup.jf(529241171)] = fields[1];
                             // A port that parses to zero or less falls back to 3389.
                             newRow[StringLookup.jf(529241191)] = ((port > 0) ? port : 3389);
@@ -366,7 +366,7 @@ public sealed class ImportDialog : System.Windows.Forms.Form
                             newRow[StringLookup.jf(529241110)] = passwordFlag;
                             // Only the value 2 is kept here. Anything else, including unparsable
                             // text, becomes 1.
-                            newRow[StringLookup.jf(529241121)] = (Helpers.xt(fields[5]) == 2) ? 2 : 1;
+                            newRow[StringLookup.jf(529241121)] = (Helpers.strToInt(fields[5]) == 2) ? 2 : 1;
                             // The second port falls back to 80 when it parses to zero or less.
                             newRow[StringLookup.jf(529241139)] = ((secondPort > 0) ? secondPort : 80);
                             newRow[StringLookup.jf(529241236)] = fields[7];
@@ -492,7 +492,7 @@ public sealed class ImportDialog : System.Windows.Forms.Form
                     {
                         string password = System.String.Empty;
                         string passwordFlag = System.String.Empty;
-                        string encryptedPassword = Helpers.bm(StringLookup.jf(529237044), row[4].ToString());
+                        string encryptedPassword = Helpers.cryptPassword(StringLookup.jf(529237044), row[4].ToString());
                         if (encryptedPassword.Length > 255)
                         {
                             password = row[4].ToString();
@@ -504,17 +504,17 @@ public sealed class ImportDialog : System.Windows.Forms.Form
                             passwordFlag = StringLookup.jf(529241513);
                         }
                         sortOrder += 10;
-                        int port = Helpers.xt(row[2].ToString());
-                        int secondPort = Helpers.xt(row[6].ToString());
+                        int port = Helpers.strToInt(row[2].ToString());
+                        int secondPort = Helpers.strToInt(row[6].ToString());
                         System.Data.DataRow newRow = serverTable.NewRow();
-                        newRow[StringLookup.jf(529241520)] = Helpers.yd(System.String.Empty);
-                        newRow[StringLookup.jf(529241155)] = Helpers.xt(row[0].ToString());
+                        newRow[StringLookup.jf(529241520)] = Helpers.dateNow(System.String.Empty);
+                        newRow[StringLookup.jf(529241155)] = Helpers.strToInt(row[0].ToString());
                         newRow[StringLookup.jf(529241171)] = row[1];
                         newRow[StringLookup.jf(529241191)] = ((port > 0) ? port : 3389);
                         newRow[StringLookup.jf(529241205)] = row[3];
                         newRow[StringLookup.jf(529241095)] = password;
                         newRow[StringLookup.jf(529241110)] = passwordFlag;
-                        newRow[StringLookup.jf(529241121)] = (Helpers.xt(row[5].ToString()) == 2) ? 2 : 1;
+                        newRow[StringLookup.jf(529241121)] = (Helpers.strToInt(row[5].ToString()) == 2) ? 2 : 1;
                         newRow[StringLookup.jf(529241139)] = ((secondPort > 0) ? secondPort : 80);
                         // The ninth column is optional, so its absence stores 0. Only the
                         // spreadsheet path sets this column.
@@ -550,7 +550,7 @@ public sealed class ImportDialog : System.Windows.Forms.Form
             {
                 // All accepted rows are saved in one call. On failure the dialog stays open and
                 // nothing is reported as imported.
-                bool saved = db.bq(StringLookup.jf(529241256), serverTable);
+                bool saved = db.insertRows(StringLookup.jf(529241256), serverTable);
                 if (saved)
                 {
                     System.Windows.Forms.MessageBox.Show(StringLookup.jf(529260056));
@@ -589,21 +589,21 @@ public sealed class ImportDialog : System.Windows.Forms.Form
         }
         int groupId = 0;
         DatabaseAccess db = new DatabaseAccess();
-        System.Data.DataTable serverTable = db.bq(StringLookup.jf(529259982), true);
+        System.Data.DataTable serverTable = db.selectTable(StringLookup.jf(529259982), true);
         serverTable.Clear();
         // The group is resolved by its display name through the database, not by the combo index.
-        System.Data.DataRow groupRow = db.yn(StringLookup.jf(529241551) + db.br(this.comboGroup.Text));
+        System.Data.DataRow groupRow = db.selectOne(StringLookup.jf(529241551) + db.escape(this.comboGroup.Text));
         if (groupRow == null)
         {
             System.Windows.Forms.MessageBox.Show(StringLookup.jf(529241474));
             this.comboGroup.Focus();
             return;
         }
-        groupId = Helpers.xt(groupRow[StringLookup.jf(529241072)].ToString());
+        groupId = Helpers.strToInt(groupRow[StringLookup.jf(529241072)].ToString());
         int importedCount = 0;
-        int sortOrder = db.bq(StringLookup.jf(529241256), StringLookup.jf(529241242));
+        int sortOrder = db.maxValue(StringLookup.jf(529241256), StringLookup.jf(529241242));
         string text = System.String.Empty;
-        string[] lines = Helpers.xx(this.textServers.Text, StringLookup.jf(529237766));
+        string[] lines = Helpers.splitString(this.textServers.Text, StringLookup.jf(529237766));
         int lineCount = lines.Length;
         if (lineCount == 0)
         {
@@ -612,7 +612,7 @@ public sealed class ImportDialog : System.Windows.Forms.Form
         }
         for (int i = 0; i < lineCount; i++)
         {
-            string[] parts = Helpers.xx(lines[i], StringLookup.jf(529246842));
+            string[] parts = Helpers.splitString(lines[i], StringLookup.jf(529246842));
             // Lines with fewer than two parts are not imported. They are collected so the user can
             // correct them.
             if (parts.Length >= 2)
@@ -627,9 +627,9 @@ public sealed class ImportDialog : System.Windows.Forms.Form
                 // as a host with no port.
                 if (parts[0].IndexOf(StringLookup.jf(529240111)) != -1)
                 {
-                    string[] hostParts = Helpers.xx(parts[0], StringLookup.jf(529240111));
+                    string[] hostParts = Helpers.splitString(parts[0], StringLookup.jf(529240111));
                     host = hostParts[0];
-                    port = Helpers.xt(hostParts[1]);
+                    port = Helpers.strToInt(hostParts[1]);
                     if (port == 0)
                     {
                         port = 3389;
@@ -654,7 +654,7 @@ public sealed class ImportDialog : System.Windows.Forms.Form
                 }
                 string storedPassword = System.String.Empty;
                 string passwordFlag = System.String.Empty;
-                string encryptedPassword = Helpers.bm(StringLookup.jf(529237044), password);
+                string encryptedPassword = Helpers.cryptPassword(StringLookup.jf(529237044), password);
                 if (encryptedPassword.Length > 255)
                 {
                     storedPassword = password;
@@ -666,7 +666,7 @@ public sealed class ImportDialog : System.Windows.Forms.Form
                     passwordFlag = StringLookup.jf(529241513);
                 }
                 System.Data.DataRow newRow = serverTable.NewRow();
-                newRow[StringLookup.jf(529241520)] = Helpers.yd(System.String.Empty);
+                newRow[StringLookup.jf(529241520)] = Helpers.dateNow(System.String.Empty);
                 newRow[StringLookup.jf(529241155)] = groupId;
                 newRow[StringLookup.jf(529241171)] = host;
                 newRow[StringLookup.jf(529241191)] = port;
@@ -689,7 +689,7 @@ public sealed class ImportDialog : System.Windows.Forms.Form
         }
         if (importedCount > 0)
         {
-            bool saved = db.bq(StringLookup.jf(529241256), serverTable);
+            bool saved = db.insertRows(StringLookup.jf(529241256), serverTable);
             if (saved)
             {
                 System.Windows.Forms.MessageBox.Show(string.Concat(new object[]

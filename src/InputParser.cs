@@ -3,21 +3,16 @@ using System.Security.Cryptography;
 using System.Text;
 
 /// <summary>
-/// The settings panel's utilities: numbers, password hashes and salts.
+/// The settings panel's utilities: password hashes and salts.
 /// </summary>
 internal static class InputParser
 {
     private static readonly Random random = new Random();
 
-    public static int amp(string text)
-    {
-        return Helpers.strToInt(text);
-    }
-
     /// <summary>
     /// MD5 of the text's UTF-8 bytes as 32 lower-case hex digits.
     /// </summary>
-    public static string amy(string text)
+    public static string md5(string text)
     {
         using (MD5 md5 = MD5.Create())
         {
@@ -28,7 +23,7 @@ internal static class InputParser
     /// <summary>
     /// That many random letters and digits.
     /// </summary>
-    public static string br(int length)
+    public static string randomText(int length)
     {
         const string characters = "abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789";
         StringBuilder text = new StringBuilder(length);

@@ -8,7 +8,7 @@ public sealed partial class PageManagerControl
 	}
 
 	private sealed partial class RowClickState {
-		public void me (){
+		public void run (){
 			if (Owner.is_host_row (RowIndex)){
 				Owner.probe_row (RowIndex);
 			}
@@ -19,7 +19,7 @@ public sealed partial class PageManagerControl
 		/// <summary>
 		/// Probes every host row in order and stops as soon as a newer run has started.
 		/// </summary>
-		public void mi (){
+		public void run (){
 			for (int i = 0; i < Owner.dgv_client.Rows.Count && Owner.probe_run_id == RunId; i++){
 				if (Owner.is_host_row (i)){
 					Owner.probe_row (i);

@@ -156,18 +156,18 @@ public sealed partial class PageManagerControl : UserControl {
 		dgv_client.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
 		ReloadEntries (string.Empty, string.Empty);
 		group_bind ();
-		cbo_group.Text = OIni.bq (StringLookup.jf (529239698), StringLookup.jf (529239714), string.Empty);
+		cbo_group.Text = OIni.selectValue (StringLookup.jf (529239698), StringLookup.jf (529239714), string.Empty);
 		// The suggested default port is the stored value plus 10, for example 20 gives 30. The
 		// same rule is repeated in client_clear, btn_add_Click, host_clear and
 		// btn_host_save_Click.
-		txt_rd_default_port.Text = (Helpers.xt (OIni.yn (StringLookup.jf (529239739))[0].ToString ()) + 10).ToString ();
-		txt_vnc_default_port.Text = (Helpers.xt (OIni.yn (StringLookup.jf (529240425))[0].ToString ()) + 10).ToString ();
+		txt_rd_default_port.Text = (Helpers.strToInt (OIni.selectOne (StringLookup.jf (529239739))[0].ToString ()) + 10).ToString ();
+		txt_vnc_default_port.Text = (Helpers.strToInt (OIni.selectOne (StringLookup.jf (529240425))[0].ToString ()) + 10).ToString ();
 		dt_expire.CustomFormat = StringLookup.jf (529237245);
 		dt_expire.Format = DateTimePickerFormat.Custom;
 		dt_expire.ShowUpDown = true;
-		DataRow dro_set = OIni.yn (StringLookup.jf (529240351));
-		rd_type_value = Helpers.xt (dro_set [StringLookup.jf (529240381)].ToString ());
-		rd_level_value = Helpers.xt (dro_set [StringLookup.jf (529240526)].ToString ());
+		DataRow dro_set = OIni.selectOne (StringLookup.jf (529240351));
+		rd_type_value = Helpers.strToInt (dro_set [StringLookup.jf (529240381)].ToString ());
+		rd_level_value = Helpers.strToInt (dro_set [StringLookup.jf (529240526)].ToString ());
 
 		string RDP_tb_reslution = dro_set [StringLookup.jf (529240539)] + StringLookup.jf (529240565) + dro_set [StringLookup.jf (529240575)];
 		string vnc_reslution = StringLookup.jf (529240456);
@@ -177,7 +177,7 @@ public sealed partial class PageManagerControl : UserControl {
 			RDP_tb_reslution = StringLookup.jf (529240481);
 		}
 		// Colour depths other than 32, 24, 16 and 15 keep the 32-bit entry chosen above.
-		switch (Helpers.xt (dro_set [StringLookup.jf (529240490)].ToString ())) {
+		switch (Helpers.strToInt (dro_set [StringLookup.jf (529240490)].ToString ())) {
 			case 32:
 				vnc_reslution = StringLookup.jf (529240456);
 				break;
@@ -196,12 +196,12 @@ public sealed partial class PageManagerControl : UserControl {
 		cbo_rd_tbsize.SelectedItem = RDP_tb_reslution;
 		cbo_vnc_color_modle.SelectedItem = vnc_reslution;
 
-		if (Helpers.xt (dro_set [StringLookup.jf (529240067)].ToString ()) == 1){
+		if (Helpers.strToInt (dro_set [StringLookup.jf (529240067)].ToString ()) == 1){
 			chb_StartScreen.Checked = true;
 		}else {
 			chb_StartScreen.Checked = false;
 		}
-		if (Helpers.xt (dro_set [StringLookup.jf (529240082)].ToString ()) == 1){
+		if (Helpers.strToInt (dro_set [StringLookup.jf (529240082)].ToString ()) == 1){
 			chbun_rd_man_size.Checked = true;
 		}else {
 			chbun_rd_man_size.Checked = false;
@@ -226,9 +226,9 @@ public sealed partial class PageManagerControl : UserControl {
 	/// </summary>
 	private void txt_find_KeyUp (object sender, KeyEventArgs e){
 		string tmp_value = txt_find.Text;
-		tmp_value = Helpers.bi (tmp_value, StringLookup.jf (529237325)).Trim ();
+		tmp_value = Helpers.regexRemove (tmp_value, StringLookup.jf (529237325)).Trim ();
 		if (tmp_value.IndexOf (StringLookup.jf (529240111)) != -1){
-			string[] ret_ = Helpers.xx (tmp_value, StringLookup.jf (529240111));
+			string[] ret_ = Helpers.splitString (tmp_value, StringLookup.jf (529240111));
 			tmp_value = ret_[0];
 		}
 		txt_find.Text = tmp_value;
@@ -255,14 +255,14 @@ public sealed partial class PageManagerControl : UserControl {
 			return;
 		}
 		DatabaseAccess OIni = new DatabaseAccess ();
-		int id = Helpers.xt (txt_group_id.Text);
-		int default_port = Helpers.xt(txt_rd_default_port.Text);
+		int id = Helpers.strToInt (txt_group_id.Text);
+		int default_port = Helpers.strToInt(txt_rd_default_port.Text);
 		// A port of 0 or an unreadable one falls back to the stored default plus 10.
 		if (default_port == 0){
-			default_port = Helpers.xt (OIni.yn (StringLookup.jf (529239739))[0].ToString ()) + 10;
+			default_port = Helpers.strToInt (OIni.selectOne (StringLookup.jf (529239739))[0].ToString ()) + 10;
 		}
 		// The duplicate-name check leaves out the group's own id. For a new group the id is 0.
-		DataRow dro_exist = OIni.yn (StringLookup.jf (529240258) + OIni.br (txt_code.Text) + StringLookup.jf (529240315) + id);
+		DataRow dro_exist = OIni.selectOne (StringLookup.jf (529240258) + OIni.escape (txt_code.Text) + StringLookup.jf (529240315) + id);
 		if (dro_exist != null){
 			MessageBox.Show(StringLookup.jf (529240212));
 			txt_code.Focus();
@@ -270,12 +270,12 @@ public sealed partial class PageManagerControl : UserControl {
 		}
 
 		Hashtable Hash_ = new Hashtable();
-		Hash_[StringLookup.jf (529240247)] = Helpers.yd (string.Empty);
+		Hash_[StringLookup.jf (529240247)] = Helpers.dateNow (string.Empty);
 		Hash_[StringLookup.jf (529240902)] = txt_code.Text;
 		Hash_[StringLookup.jf (529240919)] = default_port;
 		if (id > 0) {
-			if (OIni.br (StringLookup.jf (529240933), Hash_, StringLookup.jf (529240944) + id)) {
-				int rowIndex = Helpers.xt (txt_group_row.Text);
+			if (OIni.update (StringLookup.jf (529240933), Hash_, StringLookup.jf (529240944) + id)) {
+				int rowIndex = Helpers.strToInt (txt_group_row.Text);
 				// txt_group_row was set by rd_query when Edit was clicked. It must still point at
 				// the same row, so the grid must not have been reloaded in between.
 				dgv_client.Rows [rowIndex].Cells [col_name.Name].Value = StringLookup.jf (529240852) + txt_code.Text + StringLookup.jf (529240863);
@@ -287,9 +287,9 @@ public sealed partial class PageManagerControl : UserControl {
 			MessageBox.Show (StringLookup.jf (529240875));
 			return;
 		}
-		Hash_[StringLookup.jf (529241058)] = Helpers.yd (string.Empty);
-		OIni.br (StringLookup.jf (529240933), Hash_);
-		id = OIni.bq (StringLookup.jf (529240933), StringLookup.jf (529241072));
+		Hash_[StringLookup.jf (529241058)] = Helpers.dateNow (string.Empty);
+		OIni.insert (StringLookup.jf (529240933), Hash_);
+		id = OIni.maxValue (StringLookup.jf (529240933), StringLookup.jf (529241072));
 		add_group_row (id, txt_code.Text, default_port);
 		client_clear ();
 		group_bind ();
@@ -310,7 +310,7 @@ public sealed partial class PageManagerControl : UserControl {
 		txt_group_id.Text = string.Empty;
 		txt_code.Text = string.Empty;
 		DatabaseAccess OIni = new DatabaseAccess ();
-		txt_rd_default_port.Text = (Helpers.xt (OIni.yn (StringLookup.jf (529239739))[0].ToString ()) + 10).ToString ();
+		txt_rd_default_port.Text = (Helpers.strToInt (OIni.selectOne (StringLookup.jf (529239739))[0].ToString ()) + 10).ToString ();
 	}
 
 	/// <summary>
@@ -319,7 +319,7 @@ public sealed partial class PageManagerControl : UserControl {
 	/// </summary>
 	private void rd_query(int Id,int rowIndex){
 		DatabaseAccess OIni = new DatabaseAccess ();
-		DataRow dro = OIni.yn (StringLookup.jf (529240990) + Id);
+		DataRow dro = OIni.selectOne (StringLookup.jf (529240990) + Id);
 		if (dro == null){
 			MessageBox.Show(StringLookup.jf (529240654));
 			return;
@@ -360,7 +360,7 @@ public sealed partial class PageManagerControl : UserControl {
 		}
 		// The port box for this type is only required when that radio is selected. A zero or
 		// non-numeric value counts as missing.
-		if (rd_rdp.Checked && Helpers.xt (txt_rdp_port.Text) == 0){
+		if (rd_rdp.Checked && Helpers.strToInt (txt_rdp_port.Text) == 0){
 			MessageBox.Show(StringLookup.jf (529240709));
 			txt_rdp_port.Focus();
 			return;
@@ -371,12 +371,12 @@ public sealed partial class PageManagerControl : UserControl {
 		txt_pass.Text = txt_pass.Text.Trim ();
 		string btn_name = ((Button)sender).Name;
 		DatabaseAccess OIni = new DatabaseAccess ();
-		int id = Helpers.xt (txt_host_id.Text);
-		int host_port = Helpers.xt (txt_vnc_default_port.Text);
+		int id = Helpers.strToInt (txt_host_id.Text);
+		int host_port = Helpers.strToInt (txt_vnc_default_port.Text);
 		int group_id = 0;
 		// The duplicate check leaves out the host's own id, so re-saving an unchanged host does
 		// not match itself. A match only warns: OK continues and saves anyway.
-		DataRow dro_exist = OIni.yn (StringLookup.jf (529240766) + OIni.br (txt_host.Text) + StringLookup.jf (529241456) + id);
+		DataRow dro_exist = OIni.selectOne (StringLookup.jf (529240766) + OIni.escape (txt_host.Text) + StringLookup.jf (529241456) + id);
 		if (dro_exist != null){
 			if (MessageBox.Show (StringLookup.jf (529241357), StringLookup.jf (529241404), MessageBoxButtons.OKCancel) == DialogResult.Cancel){
 				txt_host.Focus ();
@@ -386,17 +386,17 @@ public sealed partial class PageManagerControl : UserControl {
 		// A zero or unreadable port in the lower box falls back to the stored default plus 10, the
 		// same rule the clear and load paths use.
 		if (host_port == 0){
-			host_port = Helpers.xt (OIni.yn (StringLookup.jf (529240425))[0].ToString ()) + 10;
+			host_port = Helpers.strToInt (OIni.selectOne (StringLookup.jf (529240425))[0].ToString ()) + 10;
 		}
 		// The group is looked up by its display name, because cbo_group holds names only. A name
 		// with no matching row stops the save.
-		DataRow dro_group = OIni.yn (StringLookup.jf (529241551) + OIni.br (cbo_group.Text));
+		DataRow dro_group = OIni.selectOne (StringLookup.jf (529241551) + OIni.escape (cbo_group.Text));
 		if (dro_group == null){
 			MessageBox.Show (StringLookup.jf (529241474));
 			cbo_group.Focus ();
 			return;
 		}
-		group_id = Helpers.xt (dro_group [StringLookup.jf (529241072)].ToString ());
+		group_id = Helpers.strToInt (dro_group [StringLookup.jf (529241072)].ToString ());
 		string expire = string.Empty;
 		if (chb_expire.Checked){
 			expire = dt_expire.Text;
@@ -410,7 +410,7 @@ public sealed partial class PageManagerControl : UserControl {
 		// The encrypted form is stored when it fits in 255 characters, together with a flag value.
 		// A longer result makes the code store the password as typed, with an empty flag.
 		// host_query and host_connect decrypt only when they find that flag value.
-		string pass_encrypted = Helpers.bm (StringLookup.jf (529237044), txt_pass.Text);
+		string pass_encrypted = Helpers.cryptPassword (StringLookup.jf (529237044), txt_pass.Text);
 		if (pass_encrypted.Length > 255){
 			pass_value = txt_pass.Text;
 			pass_flag = string.Empty;
@@ -419,7 +419,7 @@ public sealed partial class PageManagerControl : UserControl {
 			pass_flag = StringLookup.jf (529241513);
 		}
 		Hashtable Hash_re = new Hashtable ();
-		Hash_re [StringLookup.jf (529241520)] = Helpers.yd (string.Empty);
+		Hash_re [StringLookup.jf (529241520)] = Helpers.dateNow (string.Empty);
 		Hash_re [StringLookup.jf (529241155)] = group_id;
 		Hash_re [StringLookup.jf (529241171)] = txt_host.Text;
 		Hash_re [StringLookup.jf (529241191)] = txt_port.Text;
@@ -427,7 +427,7 @@ public sealed partial class PageManagerControl : UserControl {
 		Hash_re [StringLookup.jf (529241095)] = pass_value;
 		Hash_re [StringLookup.jf (529241110)] = pass_flag;
 		Hash_re [StringLookup.jf (529241121)] = rd_type;
-		Hash_re [StringLookup.jf (529241139)] = Helpers.xt (txt_rdp_port.Text);
+		Hash_re [StringLookup.jf (529241139)] = Helpers.strToInt (txt_rdp_port.Text);
 		Hash_re [StringLookup.jf (529241293)] = expire;
 		Hash_re [StringLookup.jf (529241308)] = use_mstsc;
 		Hash_re [StringLookup.jf (529241321)] = is_ssh;
@@ -438,8 +438,8 @@ public sealed partial class PageManagerControl : UserControl {
 		// txt_host_row by host_query. That index is only valid while the grid has not been rebuilt
 		// since Edit was clicked.
 		if (id > 0){
-			if (OIni.br (StringLookup.jf (529241256), Hash_re, StringLookup.jf (529241927) + id)){
-				int rowIndex = Helpers.xt (txt_host_row.Text);
+			if (OIni.update (StringLookup.jf (529241256), Hash_re, StringLookup.jf (529241927) + id)){
+				int rowIndex = Helpers.strToInt (txt_host_row.Text);
 				dgv_client.Rows [rowIndex].Cells [col_name.Name].Value = txt_host.Text + (port_in_name == 1 ? StringLookup.jf (529240111) + txt_port.Text : string.Empty);
 				string expire_text = expire_tip (expire);
 				// expire_tip returns an empty string when no warning is due, so any text longer
@@ -471,12 +471,12 @@ public sealed partial class PageManagerControl : UserControl {
 				return;
 			}
 		}else{
-			Hash_re [StringLookup.jf (529242071)] = Helpers.yd (string.Empty);
-			OIni.br (StringLookup.jf (529241256), Hash_re);
+			Hash_re [StringLookup.jf (529242071)] = Helpers.dateNow (string.Empty);
+			OIni.insert (StringLookup.jf (529241256), Hash_re);
 			// The new id is read back after the insert so the grid row and an immediate connect
 			// can refer to it.
-			id = OIni.bq (StringLookup.jf (529241256), StringLookup.jf (529242085));
-			add_host_row (id, txt_host.Text, expire, txt_remark.Text, host_port, rd_type, txt_rdp_port.Text, use_mstsc, is_ssh, port_in_name, Helpers.xt (txt_port.Text), group_id);
+			id = OIni.maxValue (StringLookup.jf (529241256), StringLookup.jf (529242085));
+			add_host_row (id, txt_host.Text, expire, txt_remark.Text, host_port, rd_type, txt_rdp_port.Text, use_mstsc, is_ssh, port_in_name, Helpers.strToInt (txt_port.Text), group_id);
 			host_clear ();
 			if (btn_name == btn_save_connect.Name){
 				host_connect (id);
@@ -490,7 +490,7 @@ public sealed partial class PageManagerControl : UserControl {
 	/// </summary>
 	private void txt_host_KeyUp (object sender, KeyEventArgs e){
 		if (txt_host.Text.IndexOf (StringLookup.jf (529240111)) != -1){
-			string[] ret_ = Helpers.xx (txt_host.Text, StringLookup.jf (529240111));
+			string[] ret_ = Helpers.splitString (txt_host.Text, StringLookup.jf (529240111));
 			if (ret_[1] != string.Empty){
 				txt_host.Text = ret_[0];
 				txt_port.Text = ret_[1];
@@ -517,7 +517,7 @@ public sealed partial class PageManagerControl : UserControl {
 
 	private void btn_copy_Click (object sender, EventArgs e){
 		string copy_text = StringLookup.jf (529242010) + txt_host.Text + StringLookup.jf (529242025) + txt_port.Text + StringLookup.jf (529242046) + txt_user.Text + StringLookup.jf (529241673) + txt_pass.Text;
-		Helpers.xv (copy_text);
+		Helpers.copyText (copy_text);
 		btn_copy.ForeColor = Color.Green;
 		btn_copy.Text = StringLookup.jf (529241694);
 		// A background thread restores the button later, so the click handler returns at once.
@@ -591,7 +591,7 @@ public sealed partial class PageManagerControl : UserControl {
 		btn_host_save.Text = StringLookup.jf (529240971);
 		txt_host_row.Text = string.Empty;
 		txt_host_id.Text = string.Empty;
-		cbo_group.Text = OIni.bq (StringLookup.jf (529239698), StringLookup.jf (529239714), string.Empty);
+		cbo_group.Text = OIni.selectValue (StringLookup.jf (529239698), StringLookup.jf (529239714), string.Empty);
 		txt_host.Text = string.Empty;
 		txt_port.Text = StringLookup.jf (529242001);
 		txt_user.Text = StringLookup.jf (529242098);
@@ -607,7 +607,7 @@ public sealed partial class PageManagerControl : UserControl {
 		chb_port_in_name.Checked = false;
 		chb_use_mstsc.Checked = false;
 		txt_remark.Text = string.Empty;
-		txt_vnc_default_port.Text = (Helpers.xt (OIni.yn (StringLookup.jf (529240425))[0].ToString ()) + 10).ToString ();
+		txt_vnc_default_port.Text = (Helpers.strToInt (OIni.selectOne (StringLookup.jf (529240425))[0].ToString ()) + 10).ToString ();
 	}
 
 	/// <summary>
@@ -617,7 +617,7 @@ public sealed partial class PageManagerControl : UserControl {
 	private void group_bind (){
 		cbo_group.Items.Clear ();
 		DatabaseAccess OIni = new DatabaseAccess ();
-		DataTable dt = OIni.ym (StringLookup.jf (529241639));
+		DataTable dt = OIni.selectAll (StringLookup.jf (529241639));
 		if (dt != null){
 			for (int i = 0, loopTo = dt.Rows.Count; i < loopTo; i++){
 				cbo_group.Items.Add (dt.Rows [i][StringLookup.jf (529240902)].ToString ());
@@ -636,7 +636,7 @@ public sealed partial class PageManagerControl : UserControl {
 	/// </summary>
 	private void host_query (int Id, int rowIndex){
 		DatabaseAccess OIni = new DatabaseAccess ();
-		DataRow dro = OIni.yn (StringLookup.jf (529241828) + Id);
+		DataRow dro = OIni.selectOne (StringLookup.jf (529241828) + Id);
 		if (dro == null){
 			MessageBox.Show (StringLookup.jf (529240654));
 			return;
@@ -644,29 +644,29 @@ public sealed partial class PageManagerControl : UserControl {
 		string pass = dro [StringLookup.jf (529241095)].ToString ();
 		string pass_flag = dro [StringLookup.jf (529241110)].ToString ();
 		if (pass_flag == StringLookup.jf (529241513)){
-			pass = Helpers.bm (StringLookup.jf (529241748), pass);
+			pass = Helpers.cryptPassword (StringLookup.jf (529241748), pass);
 		}
 		gb_rd_set.Text = StringLookup.jf (529241759);
 		btn_save_connect.Text = StringLookup.jf (529241774);
 		btn_host_save.Text = StringLookup.jf (529240582);
 		txt_host_row.Text = rowIndex.ToString ();
 		txt_host_id.Text = dro [StringLookup.jf (529242085)].ToString ();
-		cbo_group.Text = OIni.bq (StringLookup.jf (529240933), StringLookup.jf (529240902), StringLookup.jf (529240944) + dro [StringLookup.jf (529241155)]);
+		cbo_group.Text = OIni.selectValue (StringLookup.jf (529240933), StringLookup.jf (529240902), StringLookup.jf (529240944) + dro [StringLookup.jf (529241155)]);
 		txt_host.Text = dro [StringLookup.jf (529241171)].ToString ();
 		txt_port.Text = dro [StringLookup.jf (529241191)].ToString ();
 		txt_user.Text = dro [StringLookup.jf (529241205)].ToString ();
 		txt_pass.Text = pass;
-		if (Helpers.xt (dro [StringLookup.jf (529241321)].ToString ()) == 1){
+		if (Helpers.strToInt (dro [StringLookup.jf (529241321)].ToString ()) == 1){
 			rd_ssh.Checked = true;
 		}else{
 			rd_ssh.Checked = false;
 		}
-		if (Helpers.xt (dro [StringLookup.jf (529241336)].ToString ()) == 1){
+		if (Helpers.strToInt (dro [StringLookup.jf (529241336)].ToString ()) == 1){
 			chb_port_in_name.Checked = true;
 		}else{
 			chb_port_in_name.Checked = false;
 		}
-		if (Helpers.xt (dro [StringLookup.jf (529241121)].ToString ()) == 2){
+		if (Helpers.strToInt (dro [StringLookup.jf (529241121)].ToString ()) == 2){
 			rd_rdp.Checked = true;
 		}else{
 			rd_vnc.Checked = true;
@@ -681,7 +681,7 @@ public sealed partial class PageManagerControl : UserControl {
 			chb_expire.Checked = false;
 			dt_expire.Visible = false;
 		}
-		if (Helpers.xt (dro [StringLookup.jf (529241308)].ToString ()) == 1){
+		if (Helpers.strToInt (dro [StringLookup.jf (529241308)].ToString ()) == 1){
 			chb_use_mstsc.Checked = true;
 		}else{
 			chb_use_mstsc.Checked = false;
@@ -697,12 +697,12 @@ public sealed partial class PageManagerControl : UserControl {
 	/// </summary>
 	private void host_connect (int Id){
 		DatabaseAccess OIni = new DatabaseAccess ();
-		DataRow dro = OIni.yn (StringLookup.jf (529241828) + Id);
+		DataRow dro = OIni.selectOne (StringLookup.jf (529241828) + Id);
 		if (dro == null){
 			MessageBox.Show (StringLookup.jf (529240654));
 			return;
 		}
-		int use_mstsc = Helpers.xt (dro [StringLookup.jf (529241308)].ToString ());
+		int use_mstsc = Helpers.strToInt (dro [StringLookup.jf (529241308)].ToString ());
 		// The start-screen checkbox turns red while the selected host forces the external client,
 		// which is used whatever the checkbox says.
 		if (use_mstsc == 1){
@@ -717,13 +717,13 @@ public sealed partial class PageManagerControl : UserControl {
 		}
 		if (chb_StartScreen.Checked || use_mstsc == 1){
 			int screen_mode = 1;
-			DataRow dro_set = OIni.yn (StringLookup.jf (529240351));
+			DataRow dro_set = OIni.selectOne (StringLookup.jf (529240351));
 			// A stored size of 0 in either dimension means the full-screen entry was chosen (see
 			// cbo_rd_tbsize_SelectedIndexChanged). In that case the primary screen's bounds are
 			// used and screen_mode becomes 2. For example, 0 by 768 on a 1920x1080 screen gives
 			// width 1920, height 1080, mode 2.
-			int width = Helpers.xt (dro_set [StringLookup.jf (529240539)].ToString ());
-			int height = Helpers.xt (dro_set [StringLookup.jf (529240575)].ToString ());
+			int width = Helpers.strToInt (dro_set [StringLookup.jf (529240539)].ToString ());
+			int height = Helpers.strToInt (dro_set [StringLookup.jf (529240575)].ToString ());
 			if (width == 0 || height == 0){
 				width = Screen.PrimaryScreen.Bounds.Width;
 				height = Screen.PrimaryScreen.Bounds.Height;
@@ -735,9 +735,9 @@ public sealed partial class PageManagerControl : UserControl {
 			string pass = dro [StringLookup.jf (529241095)].ToString ();
 			string pass_flag = dro [StringLookup.jf (529241110)].ToString ();
 			if (pass_flag == StringLookup.jf (529241513)){
-				pass = Helpers.bm (StringLookup.jf (529241748), pass);
+				pass = Helpers.cryptPassword (StringLookup.jf (529241748), pass);
 			}
-			string pass_protected = DataProtection.DpapiNative.wy (DataProtection.DpapiNative.ProtectionFlags.UIForbidden, pass, null, StringLookup.jf (529242433)).Replace (StringLookup.jf (529242455), string.Empty);
+			string pass_protected = DataProtection.DpapiNative.protect (DataProtection.DpapiNative.ProtectionFlags.UIForbidden, pass, null, StringLookup.jf (529242433)).Replace (StringLookup.jf (529242455), string.Empty);
 			string rdp_content = string.Concat (new object[] {
 				StringLookup.jf (529242463), screen_mode,
 				StringLookup.jf (529242487), width,
@@ -748,15 +748,15 @@ public sealed partial class PageManagerControl : UserControl {
 				StringLookup.jf (529237766)
 			});
 			string rdp_args = string.Empty;
-			if (Helpers.xt (dro_set [StringLookup.jf (529240082)].ToString ()) == 1){
+			if (Helpers.strToInt (dro_set [StringLookup.jf (529240082)].ToString ()) == 1){
 				rdp_content += StringLookup.jf (529242617);
 			}
-			if (Helpers.xt (dro_set [StringLookup.jf (529242524)].ToString ()) == 1){
+			if (Helpers.strToInt (dro_set [StringLookup.jf (529242524)].ToString ()) == 1){
 				rdp_args += StringLookup.jf (529242542);
 			}
 			// If writing the settings file fails, the user only gets a message and the client is
 			// still launched.
-			if (!EmptyHelper.xn (rdp_content, StringLookup.jf (529242556))){
+			if (!EmptyHelper.writeFile (rdp_content, StringLookup.jf (529242556))){
 				MessageBox.Show (StringLookup.jf (529242179));
 			}
 			Process.Start (StringLookup.jf (529239875), StringLookup.jf (529242140) + dro [StringLookup.jf (529241171)] + StringLookup.jf (529240111) + dro [StringLookup.jf (529241191)] + rdp_args);
@@ -786,16 +786,16 @@ public sealed partial class PageManagerControl : UserControl {
 		row_hosts.Clear ();
 		DatabaseAccess OIni = new DatabaseAccess ();
 		// Search mode is used when either box has text. Each non-empty term is wrapped in the same
-		// marker on both sides and passed through OIni.br before it is appended to the query.
+		// marker on both sides and passed through OIni.escape before it is appended to the query.
 		if(query_name != string.Empty || query_ip != string.Empty) {
 			string when_sql = string.Empty;
 			if(query_name != string.Empty) {
-				when_sql = when_sql + StringLookup.jf (529242159) + OIni.br (StringLookup.jf (529242308) + query_name + StringLookup.jf (529242308));
+				when_sql = when_sql + StringLookup.jf (529242159) + OIni.escape (StringLookup.jf (529242308) + query_name + StringLookup.jf (529242308));
 			}
 			if(query_ip != string.Empty) {
-				when_sql = when_sql + StringLookup.jf (529242316) + OIni.br (StringLookup.jf (529242308) + query_ip + StringLookup.jf (529242308));
+				when_sql = when_sql + StringLookup.jf (529242316) + OIni.escape (StringLookup.jf (529242308) + query_ip + StringLookup.jf (529242308));
 			}
-			DataTable dt = OIni.ym (StringLookup.jf (529242343) + when_sql + StringLookup.jf (529242881));
+			DataTable dt = OIni.selectAll (StringLookup.jf (529242343) + when_sql + StringLookup.jf (529242881));
 			if (dt != null){
 				foreach (DataRow mRow in dt.Rows){
 					n++;
@@ -817,7 +817,7 @@ public sealed partial class PageManagerControl : UserControl {
 					dgvrow.Cells.Add (expire_cell);
 					dgvrow.Cells.Add (new DataGridViewTextBoxCell { Value = mRow [StringLookup.jf (529241236)] });
 					DataGridViewTextBoxCell state_cell = new DataGridViewTextBoxCell ();
-					set_state_cell (state_cell, Helpers.xt (mRow [StringLookup.jf (529242930)].ToString ()));
+					set_state_cell (state_cell, Helpers.strToInt (mRow [StringLookup.jf (529242930)].ToString ()));
 					dgvrow.Cells.Add (state_cell);
 					dgvrow.Cells.Add (new DataGridViewTextBoxCell { Value = mRow [StringLookup.jf (529241242)] });
 					dgvrow.Cells.Add (new DataGridViewButtonCell {
@@ -834,7 +834,7 @@ public sealed partial class PageManagerControl : UserControl {
 				}
 			}
 		}else {
-			DataTable dt_group = OIni.ym (StringLookup.jf (529243096));
+			DataTable dt_group = OIni.selectAll (StringLookup.jf (529243096));
 			if (dt_group != null){
 				foreach (DataRow gRow in dt_group.Rows){
 					group_no++;
@@ -866,7 +866,7 @@ public sealed partial class PageManagerControl : UserControl {
 					// keep matching indices.
 					row_hosts.Add (StringLookup.jf (529239537));
 
-					DataTable dt = OIni.ym (StringLookup.jf (529242749) + gRow [StringLookup.jf (529241072)] + StringLookup.jf (529242881));
+					DataTable dt = OIni.selectAll (StringLookup.jf (529242749) + gRow [StringLookup.jf (529241072)] + StringLookup.jf (529242881));
 					if (dt != null){
 						int host_no = 0;
 						foreach (DataRow mRow in dt.Rows){
@@ -897,7 +897,7 @@ public sealed partial class PageManagerControl : UserControl {
 							dgvrow.Cells.Add (expire_cell);
 							dgvrow.Cells.Add (new DataGridViewTextBoxCell { Value = mRow [StringLookup.jf (529241236)] });
 							DataGridViewTextBoxCell state_cell = new DataGridViewTextBoxCell ();
-							set_state_cell (state_cell, Helpers.xt (mRow [StringLookup.jf (529242930)].ToString ()));
+							set_state_cell (state_cell, Helpers.strToInt (mRow [StringLookup.jf (529242930)].ToString ()));
 							dgvrow.Cells.Add (state_cell);
 							dgvrow.Cells.Add (new DataGridViewTextBoxCell { Value = mRow [StringLookup.jf (529241242)] });
 							dgvrow.Cells.Add (new DataGridViewButtonCell {
@@ -1002,7 +1002,7 @@ public sealed partial class PageManagerControl : UserControl {
 		RowClickState click_state = new RowClickState ();
 		click_state.Owner = this;
 		click_state.RowIndex = dgv_client.CurrentRow.Index;
-		int Id = Helpers.xt (dgv_client.Rows [click_state.RowIndex].Cells [col_id.Name].Value.ToString ());
+		int Id = Helpers.strToInt (dgv_client.Rows [click_state.RowIndex].Cells [col_id.Name].Value.ToString ());
 		if (e.ColumnIndex == dgv_client.Columns [col_check.Name].Index){
 			string check_value = dgv_client.Rows [click_state.RowIndex].Cells [col_check.Name].Value.ToString ();
 			if (check_value == StringLookup.jf (529243393)){
@@ -1021,8 +1021,8 @@ public sealed partial class PageManagerControl : UserControl {
 					}
 					dgv_client.Rows [click_state.RowIndex].Cells [col_check.Name].Value = StringLookup.jf (529242455);
 					DatabaseAccess OIni = new DatabaseAccess ();
-					OIni.yq (StringLookup.jf (529243433) + dgv_client.Rows [click_state.RowIndex].Cells [col_id.Name].Value.ToString ());
-					OIni.br ();
+					OIni.executeNonQuery (StringLookup.jf (529243433) + dgv_client.Rows [click_state.RowIndex].Cells [col_id.Name].Value.ToString ());
+					OIni.close ();
 				}catch (Exception){
 					if (MessageBox.Show (StringLookup.jf (529243616), StringLookup.jf (529243557), MessageBoxButtons.OKCancel) == DialogResult.OK){
 						ReloadEntries (string.Empty, string.Empty);
@@ -1037,8 +1037,8 @@ public sealed partial class PageManagerControl : UserControl {
 					}
 					dgv_client.Rows [click_state.RowIndex].Cells [col_check.Name].Value = StringLookup.jf (529242689);
 					DatabaseAccess OIni = new DatabaseAccess ();
-					OIni.yq (StringLookup.jf (529243562) + dgv_client.Rows [click_state.RowIndex].Cells [col_id.Name].Value.ToString ());
-					OIni.br ();
+					OIni.executeNonQuery (StringLookup.jf (529243562) + dgv_client.Rows [click_state.RowIndex].Cells [col_id.Name].Value.ToString ());
+					OIni.close ();
 				}catch (Exception){
 					if (MessageBox.Show (StringLookup.jf (529243245), StringLookup.jf (529243557), MessageBoxButtons.OKCancel) == DialogResult.OK){
 						ReloadEntries (string.Empty, string.Empty);
@@ -1052,7 +1052,7 @@ public sealed partial class PageManagerControl : UserControl {
 			// Clicking the state cell re-probes just that row on a background thread.
 			// RowClickState carries the row index and this control to the thread.
 			if (e.ColumnIndex == dgv_client.Columns [col_state.Name].Index){
-				Thread probeThread = new Thread (new ThreadStart (click_state.me));
+				Thread probeThread = new Thread (new ThreadStart (click_state.run));
 				probeThread.IsBackground = true;
 				probeThread.Start ();
 				return;
@@ -1078,7 +1078,7 @@ public sealed partial class PageManagerControl : UserControl {
 			if (e.ColumnIndex == dgv_client.Columns [col_delete.Name].Index){
 				DatabaseAccess OIni = new DatabaseAccess ();
 				if (dgv_client.Rows [click_state.RowIndex].Cells [col_kind.Name].Value.ToString () == StringLookup.jf (529242720)){
-					int host_count = Helpers.xt (OIni.yo (StringLookup.jf (529243334) + Id));
+					int host_count = Helpers.strToInt (OIni.selectScalar (StringLookup.jf (529243334) + Id));
 					if (chb_delete_hosts.Checked){
 						if (host_count == 0){
 							MessageBox.Show (StringLookup.jf (529243271));
@@ -1086,7 +1086,7 @@ public sealed partial class PageManagerControl : UserControl {
 						}
 						string confirm_text = StringLookup.jf (529243306) + dgv_client.Rows [click_state.RowIndex].Cells [col_name.Name].Value.ToString () + StringLookup.jf (529243975) + host_count + StringLookup.jf (529243978);
 						if (MessageBox.Show (confirm_text, StringLookup.jf (529243999), MessageBoxButtons.YesNo) == DialogResult.Yes){
-							OIni.yq (StringLookup.jf (529244010) + Id);
+							OIni.executeNonQuery (StringLookup.jf (529244010) + Id);
 							ReloadEntries (string.Empty, string.Empty);
 						}
 					}else{
@@ -1095,25 +1095,25 @@ public sealed partial class PageManagerControl : UserControl {
 							return;
 						}
 						if (MessageBox.Show (StringLookup.jf (529244141) + dgv_client.Rows [click_state.RowIndex].Cells [col_name.Name].Value.ToString () + StringLookup.jf (529244152), StringLookup.jf (529244035), MessageBoxButtons.YesNo) == DialogResult.Yes){
-							OIni.yq (StringLookup.jf (529244050) + Id);
+							OIni.executeNonQuery (StringLookup.jf (529244050) + Id);
 							dgv_client.Rows.RemoveAt (e.RowIndex);
 							row_hosts.RemoveAt (e.RowIndex);
 							group_bind ();
 						}
 					}
 				}else if (MessageBox.Show (StringLookup.jf (529244141) + dgv_client.Rows [click_state.RowIndex].Cells [col_name.Name].Value.ToString () + StringLookup.jf (529244152), StringLookup.jf (529244035), MessageBoxButtons.YesNo) == DialogResult.Yes){
-					OIni.yq (StringLookup.jf (529243712) + Id);
+					OIni.executeNonQuery (StringLookup.jf (529243712) + Id);
 					dgv_client.Rows.RemoveAt (e.RowIndex);
 					row_hosts.RemoveAt (e.RowIndex);
 				}
-				OIni.br ();
+				OIni.close ();
 			}
 		}
 	}
 
 	private void dgv_client_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e){
 		int rowIndex = dgv_client.CurrentRow.Index;
-		int Id = Helpers.xt (dgv_client.Rows [rowIndex].Cells [col_id.Name].Value.ToString ());
+		int Id = Helpers.strToInt (dgv_client.Rows [rowIndex].Cells [col_id.Name].Value.ToString ());
 		// A double click on the name only connects for host rows. Group rows share the name column
 		// but are ignored here.
 		if (e.ColumnIndex == dgv_client.Columns [col_name.Name].Index && dgv_client.Rows [rowIndex].Cells [col_kind.Name].Value.ToString () == StringLookup.jf (529242921)){
@@ -1129,7 +1129,7 @@ public sealed partial class PageManagerControl : UserControl {
 		worker.Owner = this;
 		probe_run_id++;
 		worker.RunId = probe_run_id;
-		Thread probeThread = new Thread (new ThreadStart (worker.mi));
+		Thread probeThread = new Thread (new ThreadStart (worker.run));
 		probeThread.IsBackground = true;
 		probeThread.Start ();
 	}
@@ -1147,11 +1147,11 @@ public sealed partial class PageManagerControl : UserControl {
 		Thread.Sleep (300);
 		bool is_online;
 		string probe_text = string.Empty;
-		if (Helpers.xt (dgv_client.Rows [rowIndex].Cells [col_type.Name].Value.ToString ()) == 2){
-			is_online = Helpers.xy (row_hosts [rowIndex].ToString (), Helpers.xt (dgv_client.Rows [rowIndex].Cells [col_rdp_port.Name].Value.ToString ()));
+		if (Helpers.strToInt (dgv_client.Rows [rowIndex].Cells [col_type.Name].Value.ToString ()) == 2){
+			is_online = Helpers.portOpen (row_hosts [rowIndex].ToString (), Helpers.strToInt (dgv_client.Rows [rowIndex].Cells [col_rdp_port.Name].Value.ToString ()));
 			probe_text = StringLookup.jf (529236710) + row_hosts [rowIndex].ToString () + StringLookup.jf (529243766) + dgv_client.Rows [rowIndex].Cells [col_rdp_port.Name].Value.ToString () + StringLookup.jf (529243655);
 		}else{
-			is_online = Helpers.ye (row_hosts [rowIndex].ToString ());
+			is_online = Helpers.ping (row_hosts [rowIndex].ToString ());
 			probe_text = StringLookup.jf (529236710) + row_hosts [rowIndex].ToString () + StringLookup.jf (529243662);
 		}
 		if (is_online){
@@ -1160,8 +1160,8 @@ public sealed partial class PageManagerControl : UserControl {
 			dgv_client.Rows [rowIndex].Cells [col_state.Name].Style.ForeColor = Color.Black;
 			if (dgv_client.Rows [rowIndex].Cells [col_online.Name].Value.ToString () != StringLookup.jf (529241785)){
 				DatabaseAccess OIni = new DatabaseAccess ();
-				OIni.yq (StringLookup.jf (529243708) + dgv_client.Rows [rowIndex].Cells [col_id.Name].Value.ToString ());
-				OIni.br ();
+				OIni.executeNonQuery (StringLookup.jf (529243708) + dgv_client.Rows [rowIndex].Cells [col_id.Name].Value.ToString ());
+				OIni.close ();
 				dgv_client.Rows [rowIndex].Cells [col_online.Name].Value = StringLookup.jf (529241785);
 			}
 		}else{
@@ -1172,13 +1172,13 @@ public sealed partial class PageManagerControl : UserControl {
 				DatabaseAccess OIni = new DatabaseAccess ();
 				Hashtable offline = new Hashtable ();
 				offline [StringLookup.jf (529242930)] = StringLookup.jf (529239537);
-				OIni.br (StringLookup.jf (529241256), offline, StringLookup.jf (529241927) + Helpers.xt (dgv_client.Rows [rowIndex].Cells [col_id.Name].Value.ToString ()));
-				OIni.br ();
+				OIni.update (StringLookup.jf (529241256), offline, StringLookup.jf (529241927) + Helpers.strToInt (dgv_client.Rows [rowIndex].Cells [col_id.Name].Value.ToString ()));
+				OIni.close ();
 				dgv_client.Rows [rowIndex].Cells [col_online.Name].Value = StringLookup.jf (529239537);
 			}
 		}
 		// The tooltip records what was probed and when.
-		dgv_client.Rows [rowIndex].Cells [col_state.Name].ToolTipText = probe_text + StringLookup.jf (529243896) + Helpers.yd (string.Empty) + StringLookup.jf (529243787);
+		dgv_client.Rows [rowIndex].Cells [col_state.Name].ToolTipText = probe_text + StringLookup.jf (529243896) + Helpers.dateNow (string.Empty) + StringLookup.jf (529243787);
 	}
 
 	/// <summary>
@@ -1199,7 +1199,7 @@ public sealed partial class PageManagerControl : UserControl {
 			cell.Style.BackColor = Color.White;
 			cell.Style.ForeColor = Color.Black;
 		}
-		cell.ToolTipText = StringLookup.jf (529243896) + Helpers.yd (string.Empty) + StringLookup.jf (529243787);
+		cell.ToolTipText = StringLookup.jf (529243896) + Helpers.dateNow (string.Empty) + StringLookup.jf (529243787);
 	}
 
 	private void btn_select_all_Click (object sender, EventArgs e){
@@ -1242,7 +1242,7 @@ public sealed partial class PageManagerControl : UserControl {
 		}
 		if (MessageBox.Show (StringLookup.jf (529244481) + count + StringLookup.jf (529243978), StringLookup.jf (529243999), MessageBoxButtons.YesNo) == DialogResult.Yes){
 			DatabaseAccess OIni = new DatabaseAccess ();
-			int deleted = OIni.yq (StringLookup.jf (529244508) + ids + StringLookup.jf (529236726));
+			int deleted = OIni.executeNonQuery (StringLookup.jf (529244508) + ids + StringLookup.jf (529236726));
 			ReloadEntries (string.Empty, string.Empty);
 			MessageBox.Show (StringLookup.jf (529244430) + deleted + StringLookup.jf (529244445));
 		}
@@ -1259,8 +1259,8 @@ public sealed partial class PageManagerControl : UserControl {
 	/// prefix, then 3, then the suffix.
 	/// </summary>
 	private string expire_tip (string expire){
-		if (Helpers.bi (expire)){
-			int days = Helpers.xq (expire, Helpers.yd (StringLookup.jf (529237192)));
+		if (Helpers.isDate (expire)){
+			int days = Helpers.dayDiff (expire, Helpers.dateNow (StringLookup.jf (529237192)));
 			if (days < 0){
 				return StringLookup.jf (529244454);
 			}
@@ -1281,12 +1281,12 @@ public sealed partial class PageManagerControl : UserControl {
 		int width = 0;
 		int height = 0;
 		if (cbo_rd_tbsize.Text.IndexOf (StringLookup.jf (529240565)) != -1){
-			string[] size_ = Helpers.xx (cbo_rd_tbsize.Text, StringLookup.jf (529240565));
-			width = Helpers.xt (size_[0]);
-			height = Helpers.xt (size_[1]);
+			string[] size_ = Helpers.splitString (cbo_rd_tbsize.Text, StringLookup.jf (529240565));
+			width = Helpers.strToInt (size_[0]);
+			height = Helpers.strToInt (size_[1]);
 		}
 		DatabaseAccess OIni = new DatabaseAccess ();
-		int result = OIni.yq (StringLookup.jf (529244629) + width + StringLookup.jf (529244669) + height);
+		int result = OIni.executeNonQuery (StringLookup.jf (529244629) + width + StringLookup.jf (529244669) + height);
 		if (result == 0){
 			MessageBox.Show (StringLookup.jf (529244552));
 		}
@@ -1309,7 +1309,7 @@ public sealed partial class PageManagerControl : UserControl {
 			color = 15;
 		}
 		DatabaseAccess OIni = new DatabaseAccess ();
-		int result = OIni.yq (StringLookup.jf (529244587) + color);
+		int result = OIni.executeNonQuery (StringLookup.jf (529244587) + color);
 		if (result == 0){
 			MessageBox.Show (StringLookup.jf (529244552));
 		}
@@ -1323,7 +1323,7 @@ public sealed partial class PageManagerControl : UserControl {
 		DatabaseAccess OIni = new DatabaseAccess ();
 		// Writes the option straight away. A zero row count means nothing was stored, and a
 		// message is shown.
-		if (OIni.yq (StringLookup.jf (529244243) + number) == 0){
+		if (OIni.executeNonQuery (StringLookup.jf (529244243) + number) == 0){
 			MessageBox.Show (StringLookup.jf (529244552));
 		}
 	}
@@ -1335,7 +1335,7 @@ public sealed partial class PageManagerControl : UserControl {
 			number = 1;
 		}
 		DatabaseAccess OIni = new DatabaseAccess ();
-		if (OIni.yq (StringLookup.jf (529244282) + number) == 0){
+		if (OIni.executeNonQuery (StringLookup.jf (529244282) + number) == 0){
 			MessageBox.Show (StringLookup.jf (529244552));
 		}
 		// The console option only makes sense with the start-screen option, so its visibility
@@ -1349,7 +1349,7 @@ public sealed partial class PageManagerControl : UserControl {
 			number = 1;
 		}
 		DatabaseAccess OIni = new DatabaseAccess ();
-		if (OIni.yq (StringLookup.jf (529244195) + number) == 0){
+		if (OIni.executeNonQuery (StringLookup.jf (529244195) + number) == 0){
 			MessageBox.Show (StringLookup.jf (529244552));
 		}
 	}

@@ -55,9 +55,9 @@ public sealed class PasswordPromptForm : Form
 	private void OkButton_Click(object sender, EventArgs e)
 	{
 		DatabaseAccess database = new DatabaseAccess();
-		string salt = database.bq("T_00", "app_pw_salt", "id=1");
-		string hash = database.bq("T_00", "app_pw_hash", "id=1");
-		if (this.passwordText.Text != string.Empty && InputParser.amy(InputParser.amy(this.passwordText.Text + "LorvaFen") + salt) == hash)
+		string salt = database.selectValue("T_00", "app_pw_salt", "id=1");
+		string hash = database.selectValue("T_00", "app_pw_hash", "id=1");
+		if (this.passwordText.Text != string.Empty && InputParser.md5(InputParser.md5(this.passwordText.Text + "LorvaFen") + salt) == hash)
 		{
 			this.DialogResult = DialogResult.OK;
 			this.Close();

@@ -38,9 +38,9 @@ public sealed class RemoteDesktopForm : Form
 		int width = 0;
 		int height = 0;
 		DatabaseAccess database = new DatabaseAccess();
-		DataRow settingsRow = database.yn(StringLookup.jf(529240351));
-		width = Helpers.xt(settingsRow[StringLookup.jf(529240539)].ToString());
-		height = Helpers.xt(settingsRow[StringLookup.jf(529240575)].ToString());
+		DataRow settingsRow = database.selectOne(StringLookup.jf(529240351));
+		width = Helpers.strToInt(settingsRow[StringLookup.jf(529240539)].ToString());
+		height = Helpers.strToInt(settingsRow[StringLookup.jf(529240575)].ToString());
 		if (width != 0 && height != 0)
 		{
 			base.Width = width;
@@ -83,10 +83,10 @@ public sealed class RemoteDesktopForm : Form
 	private void RemoteDesktopForm_Load(object sender, EventArgs e)
 	{
 		DatabaseAccess database = new DatabaseAccess();
-		DataRow settingsRow = database.yn(StringLookup.jf(529240351));
+		DataRow settingsRow = database.selectOne(StringLookup.jf(529240351));
 		// The server id is appended straight onto the lookup text, so the default constructor's id
 		// of 0 reaches this query too.
-		DataRow serverRow = database.yn(StringLookup.jf(529241828) + this.serverId);
+		DataRow serverRow = database.selectOne(StringLookup.jf(529241828) + this.serverId);
 		// No record for the id: tell the user and close before any client control is created.
 		if (serverRow == null)
 		{
@@ -101,17 +101,17 @@ public sealed class RemoteDesktopForm : Form
 		// text on as is.
 		if (passwordMode == StringLookup.jf(529241513))
 		{
-			password = Helpers.bm(StringLookup.jf(529241748), password);
+			password = Helpers.cryptPassword(StringLookup.jf(529241748), password);
 		}
 		this.rdpClient = new AxMsRdpClient();
 		this.rdpClient.Dock = DockStyle.Fill;
 		this.Controls.Add(this.rdpClient);
 		this.rdpClient.Server = serverRow[StringLookup.jf(529241171)].ToString();
 		this.rdpClient.UserName = serverRow[StringLookup.jf(529241205)].ToString();
-		this.rdpClient.AdvancedSettings2.RDPPort = Helpers.xt(serverRow[StringLookup.jf(529241191)].ToString());
+		this.rdpClient.AdvancedSettings2.RDPPort = Helpers.strToInt(serverRow[StringLookup.jf(529241191)].ToString());
 		this.rdpClient.AdvancedSettings2.ClearTextPassword = password;
-		this.rdpClient.ColorDepth = Helpers.xt(settingsRow[StringLookup.jf(529240490)].ToString());
-		if (Helpers.xt(settingsRow[StringLookup.jf(529240082)].ToString()) == 1)
+		this.rdpClient.ColorDepth = Helpers.strToInt(settingsRow[StringLookup.jf(529240490)].ToString());
+		if (Helpers.strToInt(settingsRow[StringLookup.jf(529240082)].ToString()) == 1)
 		{
 			this.rdpClient.AdvancedSettings2.RedirectDrives = true;
 		}

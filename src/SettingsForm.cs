@@ -97,7 +97,7 @@ public sealed class SettingsForm : Form
 		values["isShowNp"] = this.checkShowNp.Checked ? 1 : 0;
 		values["npName"] = this.textNpName.Text;
 		values["npLink"] = this.textNpLink.Text;
-		if (new DatabaseAccess().br("appSettings", values, string.Empty))
+		if (new DatabaseAccess().update("appSettings", values, string.Empty))
 		{
 			this.DialogResult = DialogResult.OK;
 			this.Close();

@@ -15,7 +15,7 @@ public sealed class SettingsPanel : UserControl
     {
         var dataAccess = new DatabaseAccess();
         var dataRow = dataAccess.selectOne(StringLookup.jf(60055078));
-        bool @checked = InputParser.amp(dataRow["async_title"].ToString()) == 1;
+        bool @checked = Helpers.strToInt(dataRow["async_title"].ToString()) == 1;
         if (@checked)
         {
             this.checkBox6.Checked = true;
@@ -24,7 +24,7 @@ public sealed class SettingsPanel : UserControl
         {
             this.checkBox6.Checked = false;
         }
-        if (InputParser.amp(dataRow["clipboard"].ToString()) == 1)
+        if (Helpers.strToInt(dataRow["clipboard"].ToString()) == 1)
         {
             this.checkBox4.Checked = true;
         }
@@ -32,7 +32,7 @@ public sealed class SettingsPanel : UserControl
         {
             this.checkBox4.Checked = false;
         }
-        if (InputParser.amp(dataRow["connect_pw"].ToString()) == 1)
+        if (Helpers.strToInt(dataRow["connect_pw"].ToString()) == 1)
         {
             this.checkBox7.Checked = true;
             this.panel4.Visible = true;
@@ -44,7 +44,7 @@ public sealed class SettingsPanel : UserControl
             this.panel4.Visible = false;
             this.connectPasswordSet = 0;
         }
-        if (InputParser.amp(dataRow["app_pw"].ToString()) == 1)
+        if (Helpers.strToInt(dataRow["app_pw"].ToString()) == 1)
         {
             this.checkBox9.Checked = true;
             this.panel6.Visible = true;
@@ -56,7 +56,7 @@ public sealed class SettingsPanel : UserControl
             this.panel6.Visible = false;
             this.appPasswordSet = 0;
         }
-        if (InputParser.amp(dataRow["ssh"].ToString()) == 1)
+        if (Helpers.strToInt(dataRow["ssh"].ToString()) == 1)
         {
             this.checkBox5.Checked = true;
             this.panel2.Visible = true;
@@ -85,7 +85,7 @@ public sealed class SettingsPanel : UserControl
         {
             this.textBox4.Text = "ot-empty;ot-empty";
         }
-        if (InputParser.amp(dataRow["use_screen"].ToString()) == 2)
+        if (Helpers.strToInt(dataRow["use_screen"].ToString()) == 2)
         {
             this.radioButton1.Checked = true;
         }
@@ -97,7 +97,7 @@ public sealed class SettingsPanel : UserControl
         this.retryText.Text = dataRow["retry_interval"].ToString();
         this.textBox7.Text = dataRow["user_memo"].ToString();
         this.comboBox2.Items.Clear();
-        var dataTable = dataAccess.ym(StringLookup.jf(60060461));
+        var dataTable = dataAccess.selectAll(StringLookup.jf(60060461));
         if (dataTable != null)
         {
             var count = dataTable.Rows.Count;
@@ -132,8 +132,8 @@ public sealed class SettingsPanel : UserControl
                     this.textBox3.Focus();
                     return;
                 }
-                string text = InputParser.br(5);
-                hashtable["connect_pw_hash"] = InputParser.amy(InputParser.amy(this.textBox3.Text + "LorvaFen") + text);
+                string text = InputParser.randomText(5);
+                hashtable["connect_pw_hash"] = InputParser.md5(InputParser.md5(this.textBox3.Text + "LorvaFen") + text);
                 hashtable["connect_pw_salt"] = text;
             }
         }
@@ -153,8 +153,8 @@ public sealed class SettingsPanel : UserControl
                     this.textBox13.Focus();
                     return;
                 }
-                string text2 = InputParser.br(5);
-                hashtable["app_pw_hash"] = InputParser.amy(InputParser.amy(this.textBox13.Text + "LorvaFen") + text2);
+                string text2 = InputParser.randomText(5);
+                hashtable["app_pw_hash"] = InputParser.md5(InputParser.md5(this.textBox13.Text + "LorvaFen") + text2);
                 hashtable["app_pw_salt"] = text2;
             }
         }
@@ -179,7 +179,7 @@ public sealed class SettingsPanel : UserControl
                 return;
             }
         }
-        if (this.radioButton1.Checked && InputParser.amp(this.textBox6.Text) == 0)
+        if (this.radioButton1.Checked && Helpers.strToInt(this.textBox6.Text) == 0)
         {
             MessageBox.Show("OTBasic.InputSetScreenNumber");
             this.textBox6.Focus();
@@ -203,7 +203,7 @@ public sealed class SettingsPanel : UserControl
                 }
             }
         }
-        int num = InputParser.amp(this.retryText.Text);
+        int num = Helpers.strToInt(this.retryText.Text);
         if (num < 15)
         {
             num = 15;
@@ -214,18 +214,18 @@ public sealed class SettingsPanel : UserControl
         hashtable["connect_pw"] = (this.checkBox7.Checked ? 1 : 0);
         hashtable["ssh"] = (this.checkBox5.Checked ? 1 : 0);
         hashtable["app_pw"] = (this.checkBox9.Checked ? 1 : 0);
-        hashtable["app_fw_timeout"] = InputParser.amp(this.textBox12.Text);
+        hashtable["app_fw_timeout"] = Helpers.strToInt(this.textBox12.Text);
         hashtable["ssh_host"] = this.textBox5.Text;
         hashtable["ssh_id"] = this.textBox4.Text;
         hashtable["user_id"] = this.textBox8.Text;
         hashtable["user_pw"] = this.textBox9.Text;
         hashtable["use_screen"] = (this.radioButton1.Checked ? 2 : 1);
-        hashtable["set_screen"] = InputParser.amp(this.textBox6.Text);
+        hashtable["set_screen"] = Helpers.strToInt(this.textBox6.Text);
         hashtable["retry_interval"] = num;
         hashtable["clipboard"] = (this.checkBox4.Checked ? 1 : 0);
         hashtable["user_group_name"] = this.comboBox2.Text;
         hashtable["user_memo"] = this.textBox7.Text;
-        if (new DatabaseAccess().br("T_00", hashtable, "id=1"))
+        if (new DatabaseAccess().update("T_00", hashtable, "id=1"))
         {
             this.LoadSettings();
             MessageBox.Show("OTBasic.SaveComplite");

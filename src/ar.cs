@@ -37,7 +37,7 @@ public sealed class ar : Form
 	private void SshForm_Load(object sender, EventArgs e)
 	{
 		DatabaseAccess database = new DatabaseAccess();
-		DataRow serverRow = database.yn(StringLookup.jf(529241828) + this.serverId);
+		DataRow serverRow = database.selectOne(StringLookup.jf(529241828) + this.serverId);
 		if (serverRow == null)
 		{
 			MessageBox.Show(StringLookup.jf(529262026));

@@ -14,12 +14,12 @@ public class DatabaseAccessTests
             DatabaseAccess data = new DatabaseAccess();
             Hashtable values = new Hashtable();
             values["user_memo"] = "it's";
-            Assert.True(data.br("T_00", values, "id=1"));
+            Assert.True(data.update("T_00", values, "id=1"));
             Assert.Equal("it's", db.Scalar("SELECT user_memo FROM T_00 WHERE id=1"));
             // The settings panel reports a failed save from this answer.
-            Assert.False(data.br("T_00", values, "id=2"));
+            Assert.False(data.update("T_00", values, "id=2"));
             values["no_such_column"] = 1;
-            Assert.False(data.br("T_00", values));
+            Assert.False(data.insert("T_00", values));
             // The option boxes report "not stored" from a count of 0; a failing statement throws,
             // which the upgrade ladder catches one by one.
             Assert.Equal(0, data.executeNonQuery("UPDATE T_00 SET ssh=1 WHERE id=2"));
@@ -33,12 +33,12 @@ public class DatabaseAccessTests
         using (TestDb db = new TestDb())
         {
             DatabaseAccess data = new DatabaseAccess();
-            Assert.Null(data.ym("SELECT * FROM bookmark"));
+            Assert.Null(data.selectAll("SELECT * FROM bookmark"));
             Assert.Null(data.selectOne("SELECT * FROM T_00 WHERE id=2"));
-            Assert.Equal(string.Empty, data.yo("SELECT id FROM T_00 WHERE id=2"));
-            Assert.Equal(0, data.bq("bookmark", "autoStart"));
-            Assert.Equal(string.Empty, data.bq("T_00", "user_id", "id=2"));
-            Assert.Equal(1, data.bq("T_00", "id"));
+            Assert.Equal(string.Empty, data.selectScalar("SELECT id FROM T_00 WHERE id=2"));
+            Assert.Equal(0, data.maxValue("bookmark", "autoStart"));
+            Assert.Equal(string.Empty, data.selectValue("T_00", "user_id", "id=2"));
+            Assert.Equal(1, data.maxValue("T_00", "id"));
             Assert.Equal("O''Neil", data.escape("O'Neil"));
         }
     }
@@ -49,7 +49,7 @@ public class DatabaseAccessTests
         using (TestDb db = new TestDb())
         {
             DatabaseAccess data = new DatabaseAccess();
-            DataTable rows = data.bq("SELECT * FROM T_00", true);
+            DataTable rows = data.selectTable("SELECT * FROM T_00", true);
             rows.Clear();
             DataRow first = rows.NewRow();
             first["id"] = 5;
@@ -57,10 +57,10 @@ public class DatabaseAccessTests
             DataRow taken = rows.NewRow();
             taken["id"] = 1;
             rows.Rows.Add(taken);
-            Assert.False(data.bq("T_00", rows));
+            Assert.False(data.insertRows("T_00", rows));
             Assert.Equal(1L, db.Scalar("SELECT count(*) FROM T_00"));
             taken["id"] = 6;
-            Assert.True(data.bq("T_00", rows));
+            Assert.True(data.insertRows("T_00", rows));
             Assert.Equal(3L, db.Scalar("SELECT count(*) FROM T_00"));
         }
     }

@@ -8,7 +8,7 @@ public class DialogTests
     {
         using (TestDb db = new TestDb())
         {
-            db.Execute("UPDATE T_00 SET app_pw_salt='abcde', app_pw_hash='" + InputParser.amy(InputParser.amy("secretLorvaFen") + "abcde") + "' WHERE id=1");
+            db.Execute("UPDATE T_00 SET app_pw_salt='abcde', app_pw_hash='" + InputParser.md5(InputParser.md5("secretLorvaFen") + "abcde") + "' WHERE id=1");
             PasswordPromptForm wrong = new PasswordPromptForm();
             TestDb.Field<TextBox>(wrong, "passwordText").Text = "secrets";
             Assert.Equal(1, TestDb.DismissingMessageBoxes(() => TestDb.Click(TestDb.Field<Button>(wrong, "okButton"))));

@@ -5,10 +5,10 @@ public class HelpersTests
     [Fact]
     public void HostPasswordsComeBackFromTheCipherAndFitTheColumn()
     {
-        string cipher = Helpers.bm(StringLookup.jf(529237044), "pa:ss word");
+        string cipher = Helpers.cryptPassword(StringLookup.jf(529237044), "pa:ss word");
         Assert.NotEqual("pa:ss word", cipher);
         Assert.True(cipher.Length <= 255);
-        Assert.Equal("pa:ss word", Helpers.bm(StringLookup.jf(529241748), cipher));
+        Assert.Equal("pa:ss word", Helpers.cryptPassword(StringLookup.jf(529241748), cipher));
     }
 
     [Fact]
@@ -23,11 +23,11 @@ public class HelpersTests
     [Fact]
     public void TextRules()
     {
-        Assert.Equal(2, Helpers.xq("2026-03-01", "2026-02-27"));
-        Assert.Equal(-3, Helpers.xq("2026-01-30", "2026-02-02"));
+        Assert.Equal(2, Helpers.dayDiff("2026-03-01", "2026-02-27"));
+        Assert.Equal(-3, Helpers.dayDiff("2026-01-30", "2026-02-02"));
         Assert.Equal(new[] { "a", "", "b", "" }, Helpers.splitString("a::b:", ":"));
         Assert.Equal(0, Helpers.strToInt("12a"));
-        Assert.Equal("900150983cd24fb0d6963f7d28e17f72", InputParser.amy("abc"));
-        Assert.Matches("^[A-Za-z0-9]{5}$", InputParser.br(5));
+        Assert.Equal("900150983cd24fb0d6963f7d28e17f72", InputParser.md5("abc"));
+        Assert.Matches("^[A-Za-z0-9]{5}$", InputParser.randomText(5));
     }
 }

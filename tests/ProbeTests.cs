@@ -29,7 +29,7 @@ public class ProbeTests
         object worker = Activator.CreateInstance(workerType, true);
         workerType.GetField("Owner").SetValue(worker, control);
         workerType.GetField("RunId").SetValue(worker, runId);
-        workerType.GetMethod("mi").Invoke(worker, null);
+        workerType.GetMethod("run").Invoke(worker, null);
     }
 
     [Fact]

@@ -24,7 +24,7 @@ public class SettingsPanelTests
             Assert.Equal(15L, db.Scalar("SELECT retry_interval FROM T_00 WHERE id=1"));
             string salt = (string)db.Scalar("SELECT app_pw_salt FROM T_00 WHERE id=1");
             Assert.Equal(5, salt.Length);
-            Assert.Equal(InputParser.amy(InputParser.amy("secretLorvaFen") + salt), db.Scalar("SELECT app_pw_hash FROM T_00 WHERE id=1"));
+            Assert.Equal(InputParser.md5(InputParser.md5("secretLorvaFen") + salt), db.Scalar("SELECT app_pw_hash FROM T_00 WHERE id=1"));
         }
     }
 
