@@ -711,7 +711,7 @@ public sealed partial class PageManagerControl : UserControl {
 			chb_StartScreen.ForeColor = Color.Black;
 		}
 		if (dro [StringLookup.jf (529241321)].ToString () == StringLookup.jf (529241785)){
-			ar ssh_form = new ar (Id);
+			SshForm ssh_form = new SshForm (Id);
 			ssh_form.Show ();
 			return;
 		}

@@ -8,13 +8,13 @@ using System.Windows.Forms;
 /// The separate SSH window: runs the system's OpenSSH client for one stored host and shows its
 /// output as it arrives. Closing the window ends the client.
 /// </summary>
-public sealed class ar : Form
+public sealed class SshForm : Form
 {
 	private TextBox outputText;
 	private Process sshProcess;
 	private int serverId = 0;
 
-	public ar(int serverId)
+	public SshForm(int serverId)
 	{
 		this.serverId = serverId;
 		this.outputText = new TextBox();
