@@ -151,21 +151,21 @@ public sealed partial class PageManagerControl : UserControl {
 	/// straight back to the database.
 	/// </summary>
 	private void frmClientMang_Load (object sender, EventArgs e){
-		DatabaseAccess OIni = new DatabaseAccess ();
+		DatabaseAccess db = new DatabaseAccess ();
 		dgv_client.AutoGenerateColumns = false;
 		dgv_client.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
 		ReloadEntries (string.Empty, string.Empty);
 		group_bind ();
-		cbo_group.Text = OIni.selectValue (StringLookup.jf (529239698), StringLookup.jf (529239714), string.Empty);
+		cbo_group.Text = db.selectValue (StringLookup.jf (529239698), StringLookup.jf (529239714), string.Empty);
 		// The suggested default port is the stored value plus 10, for example 20 gives 30. The
 		// same rule is repeated in client_clear, btn_add_Click, host_clear and
 		// btn_host_save_Click.
-		txt_rd_default_port.Text = (Helpers.strToInt (OIni.selectOne (StringLookup.jf (529239739))[0].ToString ()) + 10).ToString ();
-		txt_vnc_default_port.Text = (Helpers.strToInt (OIni.selectOne (StringLookup.jf (529240425))[0].ToString ()) + 10).ToString ();
+		txt_rd_default_port.Text = (Helpers.strToInt (db.selectOne (StringLookup.jf (529239739))[0].ToString ()) + 10).ToString ();
+		txt_vnc_default_port.Text = (Helpers.strToInt (db.selectOne (StringLookup.jf (529240425))[0].ToString ()) + 10).ToString ();
 		dt_expire.CustomFormat = StringLookup.jf (529237245);
 		dt_expire.Format = DateTimePickerFormat.Custom;
 		dt_expire.ShowUpDown = true;
-		DataRow dro_set = OIni.selectOne (StringLookup.jf (529240351));
+		DataRow dro_set = db.selectOne (StringLookup.jf (529240351));
 		rd_type_value = Helpers.strToInt (dro_set [StringLookup.jf (529240381)].ToString ());
 		rd_level_value = Helpers.strToInt (dro_set [StringLookup.jf (529240526)].ToString ());
 
@@ -228,8 +228,8 @@ public sealed partial class PageManagerControl : UserControl {
 		string tmp_value = txt_find.Text;
 		tmp_value = Helpers.regexRemove (tmp_value, StringLookup.jf (529237325)).Trim ();
 		if (tmp_value.IndexOf (StringLookup.jf (529240111)) != -1){
-			string[] ret_ = Helpers.splitString (tmp_value, StringLookup.jf (529240111));
-			tmp_value = ret_[0];
+			string[] parts = Helpers.splitString (tmp_value, StringLookup.jf (529240111));
+			tmp_value = parts[0];
 		}
 		txt_find.Text = tmp_value;
 		txt_find.SelectionStart = tmp_value.Length;
@@ -254,27 +254,27 @@ public sealed partial class PageManagerControl : UserControl {
 			txt_code.Focus();
 			return;
 		}
-		DatabaseAccess OIni = new DatabaseAccess ();
+		DatabaseAccess db = new DatabaseAccess ();
 		int id = Helpers.strToInt (txt_group_id.Text);
 		int default_port = Helpers.strToInt(txt_rd_default_port.Text);
 		// A port of 0 or an unreadable one falls back to the stored default plus 10.
 		if (default_port == 0){
-			default_port = Helpers.strToInt (OIni.selectOne (StringLookup.jf (529239739))[0].ToString ()) + 10;
+			default_port = Helpers.strToInt (db.selectOne (StringLookup.jf (529239739))[0].ToString ()) + 10;
 		}
 		// The duplicate-name check leaves out the group's own id. For a new group the id is 0.
-		DataRow dro_exist = OIni.selectOne (StringLookup.jf (529240258) + OIni.escape (txt_code.Text) + StringLookup.jf (529240315) + id);
+		DataRow dro_exist = db.selectOne (StringLookup.jf (529240258) + db.escape (txt_code.Text) + StringLookup.jf (529240315) + id);
 		if (dro_exist != null){
 			MessageBox.Show(StringLookup.jf (529240212));
 			txt_code.Focus();
 			return;
 		}
 
-		Hashtable Hash_ = new Hashtable();
-		Hash_[StringLookup.jf (529240247)] = Helpers.dateNow (string.Empty);
-		Hash_[StringLookup.jf (529240902)] = txt_code.Text;
-		Hash_[StringLookup.jf (529240919)] = default_port;
+		Hashtable group_values = new Hashtable();
+		group_values[StringLookup.jf (529240247)] = Helpers.dateNow (string.Empty);
+		group_values[StringLookup.jf (529240902)] = txt_code.Text;
+		group_values[StringLookup.jf (529240919)] = default_port;
 		if (id > 0) {
-			if (OIni.update (StringLookup.jf (529240933), Hash_, StringLookup.jf (529240944) + id)) {
+			if (db.update (StringLookup.jf (529240933), group_values, StringLookup.jf (529240944) + id)) {
 				int rowIndex = Helpers.strToInt (txt_group_row.Text);
 				// txt_group_row was set by rd_query when Edit was clicked. It must still point at
 				// the same row, so the grid must not have been reloaded in between.
@@ -287,9 +287,9 @@ public sealed partial class PageManagerControl : UserControl {
 			MessageBox.Show (StringLookup.jf (529240875));
 			return;
 		}
-		Hash_[StringLookup.jf (529241058)] = Helpers.dateNow (string.Empty);
-		OIni.insert (StringLookup.jf (529240933), Hash_);
-		id = OIni.maxValue (StringLookup.jf (529240933), StringLookup.jf (529241072));
+		group_values[StringLookup.jf (529241058)] = Helpers.dateNow (string.Empty);
+		db.insert (StringLookup.jf (529240933), group_values);
+		id = db.maxValue (StringLookup.jf (529240933), StringLookup.jf (529241072));
 		add_group_row (id, txt_code.Text, default_port);
 		client_clear ();
 		group_bind ();
@@ -309,8 +309,8 @@ public sealed partial class PageManagerControl : UserControl {
 		txt_group_row.Text = string.Empty;
 		txt_group_id.Text = string.Empty;
 		txt_code.Text = string.Empty;
-		DatabaseAccess OIni = new DatabaseAccess ();
-		txt_rd_default_port.Text = (Helpers.strToInt (OIni.selectOne (StringLookup.jf (529239739))[0].ToString ()) + 10).ToString ();
+		DatabaseAccess db = new DatabaseAccess ();
+		txt_rd_default_port.Text = (Helpers.strToInt (db.selectOne (StringLookup.jf (529239739))[0].ToString ()) + 10).ToString ();
 	}
 
 	/// <summary>
@@ -318,8 +318,8 @@ public sealed partial class PageManagerControl : UserControl {
 	/// update mode.
 	/// </summary>
 	private void rd_query(int Id,int rowIndex){
-		DatabaseAccess OIni = new DatabaseAccess ();
-		DataRow dro = OIni.selectOne (StringLookup.jf (529240990) + Id);
+		DatabaseAccess db = new DatabaseAccess ();
+		DataRow dro = db.selectOne (StringLookup.jf (529240990) + Id);
 		if (dro == null){
 			MessageBox.Show(StringLookup.jf (529240654));
 			return;
@@ -370,13 +370,13 @@ public sealed partial class PageManagerControl : UserControl {
 		txt_user.Text = txt_user.Text.Trim ();
 		txt_pass.Text = txt_pass.Text.Trim ();
 		string btn_name = ((Button)sender).Name;
-		DatabaseAccess OIni = new DatabaseAccess ();
+		DatabaseAccess db = new DatabaseAccess ();
 		int id = Helpers.strToInt (txt_host_id.Text);
 		int host_port = Helpers.strToInt (txt_vnc_default_port.Text);
 		int group_id = 0;
 		// The duplicate check leaves out the host's own id, so re-saving an unchanged host does
 		// not match itself. A match only warns: OK continues and saves anyway.
-		DataRow dro_exist = OIni.selectOne (StringLookup.jf (529240766) + OIni.escape (txt_host.Text) + StringLookup.jf (529241456) + id);
+		DataRow dro_exist = db.selectOne (StringLookup.jf (529240766) + db.escape (txt_host.Text) + StringLookup.jf (529241456) + id);
 		if (dro_exist != null){
 			if (MessageBox.Show (StringLookup.jf (529241357), StringLookup.jf (529241404), MessageBoxButtons.OKCancel) == DialogResult.Cancel){
 				txt_host.Focus ();
@@ -386,11 +386,11 @@ public sealed partial class PageManagerControl : UserControl {
 		// A zero or unreadable port in the lower box falls back to the stored default plus 10, the
 		// same rule the clear and load paths use.
 		if (host_port == 0){
-			host_port = Helpers.strToInt (OIni.selectOne (StringLookup.jf (529240425))[0].ToString ()) + 10;
+			host_port = Helpers.strToInt (db.selectOne (StringLookup.jf (529240425))[0].ToString ()) + 10;
 		}
 		// The group is looked up by its display name, because cbo_group holds names only. A name
 		// with no matching row stops the save.
-		DataRow dro_group = OIni.selectOne (StringLookup.jf (529241551) + OIni.escape (cbo_group.Text));
+		DataRow dro_group = db.selectOne (StringLookup.jf (529241551) + db.escape (cbo_group.Text));
 		if (dro_group == null){
 			MessageBox.Show (StringLookup.jf (529241474));
 			cbo_group.Focus ();
@@ -418,27 +418,27 @@ public sealed partial class PageManagerControl : UserControl {
 			pass_value = pass_encrypted;
 			pass_flag = StringLookup.jf (529241513);
 		}
-		Hashtable Hash_re = new Hashtable ();
-		Hash_re [StringLookup.jf (529241520)] = Helpers.dateNow (string.Empty);
-		Hash_re [StringLookup.jf (529241155)] = group_id;
-		Hash_re [StringLookup.jf (529241171)] = txt_host.Text;
-		Hash_re [StringLookup.jf (529241191)] = txt_port.Text;
-		Hash_re [StringLookup.jf (529241205)] = txt_user.Text;
-		Hash_re [StringLookup.jf (529241095)] = pass_value;
-		Hash_re [StringLookup.jf (529241110)] = pass_flag;
-		Hash_re [StringLookup.jf (529241121)] = rd_type;
-		Hash_re [StringLookup.jf (529241139)] = Helpers.strToInt (txt_rdp_port.Text);
-		Hash_re [StringLookup.jf (529241293)] = expire;
-		Hash_re [StringLookup.jf (529241308)] = use_mstsc;
-		Hash_re [StringLookup.jf (529241321)] = is_ssh;
-		Hash_re [StringLookup.jf (529241336)] = port_in_name;
-		Hash_re [StringLookup.jf (529241236)] = txt_remark.Text;
-		Hash_re [StringLookup.jf (529241242)] = host_port;
+		Hashtable host_values = new Hashtable ();
+		host_values [StringLookup.jf (529241520)] = Helpers.dateNow (string.Empty);
+		host_values [StringLookup.jf (529241155)] = group_id;
+		host_values [StringLookup.jf (529241171)] = txt_host.Text;
+		host_values [StringLookup.jf (529241191)] = txt_port.Text;
+		host_values [StringLookup.jf (529241205)] = txt_user.Text;
+		host_values [StringLookup.jf (529241095)] = pass_value;
+		host_values [StringLookup.jf (529241110)] = pass_flag;
+		host_values [StringLookup.jf (529241121)] = rd_type;
+		host_values [StringLookup.jf (529241139)] = Helpers.strToInt (txt_rdp_port.Text);
+		host_values [StringLookup.jf (529241293)] = expire;
+		host_values [StringLookup.jf (529241308)] = use_mstsc;
+		host_values [StringLookup.jf (529241321)] = is_ssh;
+		host_values [StringLookup.jf (529241336)] = port_in_name;
+		host_values [StringLookup.jf (529241236)] = txt_remark.Text;
+		host_values [StringLookup.jf (529241242)] = host_port;
 		// Updating patches the existing grid row in place, using the row index kept in
 		// txt_host_row by host_query. That index is only valid while the grid has not been rebuilt
 		// since Edit was clicked.
 		if (id > 0){
-			if (OIni.update (StringLookup.jf (529241256), Hash_re, StringLookup.jf (529241927) + id)){
+			if (db.update (StringLookup.jf (529241256), host_values, StringLookup.jf (529241927) + id)){
 				int rowIndex = Helpers.strToInt (txt_host_row.Text);
 				dgv_client.Rows [rowIndex].Cells [col_name.Name].Value = txt_host.Text + (port_in_name == 1 ? StringLookup.jf (529240111) + txt_port.Text : string.Empty);
 				string expire_text = expire_tip (expire);
@@ -471,11 +471,11 @@ public sealed partial class PageManagerControl : UserControl {
 				return;
 			}
 		}else{
-			Hash_re [StringLookup.jf (529242071)] = Helpers.dateNow (string.Empty);
-			OIni.insert (StringLookup.jf (529241256), Hash_re);
+			host_values [StringLookup.jf (529242071)] = Helpers.dateNow (string.Empty);
+			db.insert (StringLookup.jf (529241256), host_values);
 			// The new id is read back after the insert so the grid row and an immediate connect
 			// can refer to it.
-			id = OIni.maxValue (StringLookup.jf (529241256), StringLookup.jf (529242085));
+			id = db.maxValue (StringLookup.jf (529241256), StringLookup.jf (529242085));
 			add_host_row (id, txt_host.Text, expire, txt_remark.Text, host_port, rd_type, txt_rdp_port.Text, use_mstsc, is_ssh, port_in_name, Helpers.strToInt (txt_port.Text), group_id);
 			host_clear ();
 			if (btn_name == btn_save_connect.Name){
@@ -490,10 +490,10 @@ public sealed partial class PageManagerControl : UserControl {
 	/// </summary>
 	private void txt_host_KeyUp (object sender, KeyEventArgs e){
 		if (txt_host.Text.IndexOf (StringLookup.jf (529240111)) != -1){
-			string[] ret_ = Helpers.splitString (txt_host.Text, StringLookup.jf (529240111));
-			if (ret_[1] != string.Empty){
-				txt_host.Text = ret_[0];
-				txt_port.Text = ret_[1];
+			string[] parts = Helpers.splitString (txt_host.Text, StringLookup.jf (529240111));
+			if (parts[1] != string.Empty){
+				txt_host.Text = parts[0];
+				txt_port.Text = parts[1];
 				txt_host.SelectionStart = txt_host.Text.Length;
 			}
 		}
@@ -585,13 +585,13 @@ public sealed partial class PageManagerControl : UserControl {
 	/// makes the next save insert.
 	/// </summary>
 	private void host_clear (){
-		DatabaseAccess OIni = new DatabaseAccess ();
+		DatabaseAccess db = new DatabaseAccess ();
 		gb_rd_set.Text = StringLookup.jf (529241605);
 		btn_save_connect.Text = StringLookup.jf (529241620);
 		btn_host_save.Text = StringLookup.jf (529240971);
 		txt_host_row.Text = string.Empty;
 		txt_host_id.Text = string.Empty;
-		cbo_group.Text = OIni.selectValue (StringLookup.jf (529239698), StringLookup.jf (529239714), string.Empty);
+		cbo_group.Text = db.selectValue (StringLookup.jf (529239698), StringLookup.jf (529239714), string.Empty);
 		txt_host.Text = string.Empty;
 		txt_port.Text = StringLookup.jf (529242001);
 		txt_user.Text = StringLookup.jf (529242098);
@@ -607,7 +607,7 @@ public sealed partial class PageManagerControl : UserControl {
 		chb_port_in_name.Checked = false;
 		chb_use_mstsc.Checked = false;
 		txt_remark.Text = string.Empty;
-		txt_vnc_default_port.Text = (Helpers.strToInt (OIni.selectOne (StringLookup.jf (529240425))[0].ToString ()) + 10).ToString ();
+		txt_vnc_default_port.Text = (Helpers.strToInt (db.selectOne (StringLookup.jf (529240425))[0].ToString ()) + 10).ToString ();
 	}
 
 	/// <summary>
@@ -616,8 +616,8 @@ public sealed partial class PageManagerControl : UserControl {
 	/// </summary>
 	private void group_bind (){
 		cbo_group.Items.Clear ();
-		DatabaseAccess OIni = new DatabaseAccess ();
-		DataTable dt = OIni.selectAll (StringLookup.jf (529241639));
+		DatabaseAccess db = new DatabaseAccess ();
+		DataTable dt = db.selectAll (StringLookup.jf (529241639));
 		if (dt != null){
 			for (int i = 0, loopTo = dt.Rows.Count; i < loopTo; i++){
 				cbo_group.Items.Add (dt.Rows [i][StringLookup.jf (529240902)].ToString ());
@@ -635,8 +635,8 @@ public sealed partial class PageManagerControl : UserControl {
 	/// replaces a value equal to the other mode's default.
 	/// </summary>
 	private void host_query (int Id, int rowIndex){
-		DatabaseAccess OIni = new DatabaseAccess ();
-		DataRow dro = OIni.selectOne (StringLookup.jf (529241828) + Id);
+		DatabaseAccess db = new DatabaseAccess ();
+		DataRow dro = db.selectOne (StringLookup.jf (529241828) + Id);
 		if (dro == null){
 			MessageBox.Show (StringLookup.jf (529240654));
 			return;
@@ -651,7 +651,7 @@ public sealed partial class PageManagerControl : UserControl {
 		btn_host_save.Text = StringLookup.jf (529240582);
 		txt_host_row.Text = rowIndex.ToString ();
 		txt_host_id.Text = dro [StringLookup.jf (529242085)].ToString ();
-		cbo_group.Text = OIni.selectValue (StringLookup.jf (529240933), StringLookup.jf (529240902), StringLookup.jf (529240944) + dro [StringLookup.jf (529241155)]);
+		cbo_group.Text = db.selectValue (StringLookup.jf (529240933), StringLookup.jf (529240902), StringLookup.jf (529240944) + dro [StringLookup.jf (529241155)]);
 		txt_host.Text = dro [StringLookup.jf (529241171)].ToString ();
 		txt_port.Text = dro [StringLookup.jf (529241191)].ToString ();
 		txt_user.Text = dro [StringLookup.jf (529241205)].ToString ();
@@ -696,8 +696,8 @@ public sealed partial class PageManagerControl : UserControl {
 	/// start-screen option is on or the host forces it; otherwise the embedded RemoteDesktopForm.
 	/// </summary>
 	private void host_connect (int Id){
-		DatabaseAccess OIni = new DatabaseAccess ();
-		DataRow dro = OIni.selectOne (StringLookup.jf (529241828) + Id);
+		DatabaseAccess db = new DatabaseAccess ();
+		DataRow dro = db.selectOne (StringLookup.jf (529241828) + Id);
 		if (dro == null){
 			MessageBox.Show (StringLookup.jf (529240654));
 			return;
@@ -717,7 +717,7 @@ public sealed partial class PageManagerControl : UserControl {
 		}
 		if (chb_StartScreen.Checked || use_mstsc == 1){
 			int screen_mode = 1;
-			DataRow dro_set = OIni.selectOne (StringLookup.jf (529240351));
+			DataRow dro_set = db.selectOne (StringLookup.jf (529240351));
 			// A stored size of 0 in either dimension means the full-screen entry was chosen (see
 			// cbo_rd_tbsize_SelectedIndexChanged). In that case the primary screen's bounds are
 			// used and screen_mode becomes 2. For example, 0 by 768 on a 1920x1080 screen gives
@@ -784,18 +784,18 @@ public sealed partial class PageManagerControl : UserControl {
 		dgv_client.Controls.Clear();
 		dgv_client.Rows.Clear();
 		row_hosts.Clear ();
-		DatabaseAccess OIni = new DatabaseAccess ();
+		DatabaseAccess db = new DatabaseAccess ();
 		// Search mode is used when either box has text. Each non-empty term is wrapped in the same
-		// marker on both sides and passed through OIni.escape before it is appended to the query.
+		// marker on both sides and passed through db.escape before it is appended to the query.
 		if(query_name != string.Empty || query_ip != string.Empty) {
 			string when_sql = string.Empty;
 			if(query_name != string.Empty) {
-				when_sql = when_sql + StringLookup.jf (529242159) + OIni.escape (StringLookup.jf (529242308) + query_name + StringLookup.jf (529242308));
+				when_sql = when_sql + StringLookup.jf (529242159) + db.escape (StringLookup.jf (529242308) + query_name + StringLookup.jf (529242308));
 			}
 			if(query_ip != string.Empty) {
-				when_sql = when_sql + StringLookup.jf (529242316) + OIni.escape (StringLookup.jf (529242308) + query_ip + StringLookup.jf (529242308));
+				when_sql = when_sql + StringLookup.jf (529242316) + db.escape (StringLookup.jf (529242308) + query_ip + StringLookup.jf (529242308));
 			}
-			DataTable dt = OIni.selectAll (StringLookup.jf (529242343) + when_sql + StringLookup.jf (529242881));
+			DataTable dt = db.selectAll (StringLookup.jf (529242343) + when_sql + StringLookup.jf (529242881));
 			if (dt != null){
 				foreach (DataRow mRow in dt.Rows){
 					n++;
@@ -834,7 +834,7 @@ public sealed partial class PageManagerControl : UserControl {
 				}
 			}
 		}else {
-			DataTable dt_group = OIni.selectAll (StringLookup.jf (529243096));
+			DataTable dt_group = db.selectAll (StringLookup.jf (529243096));
 			if (dt_group != null){
 				foreach (DataRow gRow in dt_group.Rows){
 					group_no++;
@@ -866,7 +866,7 @@ public sealed partial class PageManagerControl : UserControl {
 					// keep matching indices.
 					row_hosts.Add (StringLookup.jf (529239537));
 
-					DataTable dt = OIni.selectAll (StringLookup.jf (529242749) + gRow [StringLookup.jf (529241072)] + StringLookup.jf (529242881));
+					DataTable dt = db.selectAll (StringLookup.jf (529242749) + gRow [StringLookup.jf (529241072)] + StringLookup.jf (529242881));
 					if (dt != null){
 						int host_no = 0;
 						foreach (DataRow mRow in dt.Rows){
@@ -1020,9 +1020,9 @@ public sealed partial class PageManagerControl : UserControl {
 						}
 					}
 					dgv_client.Rows [click_state.RowIndex].Cells [col_check.Name].Value = StringLookup.jf (529242455);
-					DatabaseAccess OIni = new DatabaseAccess ();
-					OIni.executeNonQuery (StringLookup.jf (529243433) + dgv_client.Rows [click_state.RowIndex].Cells [col_id.Name].Value.ToString ());
-					OIni.close ();
+					DatabaseAccess db = new DatabaseAccess ();
+					db.executeNonQuery (StringLookup.jf (529243433) + dgv_client.Rows [click_state.RowIndex].Cells [col_id.Name].Value.ToString ());
+					db.close ();
 				}catch (Exception){
 					if (MessageBox.Show (StringLookup.jf (529243616), StringLookup.jf (529243557), MessageBoxButtons.OKCancel) == DialogResult.OK){
 						ReloadEntries (string.Empty, string.Empty);
@@ -1036,9 +1036,9 @@ public sealed partial class PageManagerControl : UserControl {
 						}
 					}
 					dgv_client.Rows [click_state.RowIndex].Cells [col_check.Name].Value = StringLookup.jf (529242689);
-					DatabaseAccess OIni = new DatabaseAccess ();
-					OIni.executeNonQuery (StringLookup.jf (529243562) + dgv_client.Rows [click_state.RowIndex].Cells [col_id.Name].Value.ToString ());
-					OIni.close ();
+					DatabaseAccess db = new DatabaseAccess ();
+					db.executeNonQuery (StringLookup.jf (529243562) + dgv_client.Rows [click_state.RowIndex].Cells [col_id.Name].Value.ToString ());
+					db.close ();
 				}catch (Exception){
 					if (MessageBox.Show (StringLookup.jf (529243245), StringLookup.jf (529243557), MessageBoxButtons.OKCancel) == DialogResult.OK){
 						ReloadEntries (string.Empty, string.Empty);
@@ -1076,9 +1076,9 @@ public sealed partial class PageManagerControl : UserControl {
 			// the host count and the grid is then fully reloaded. An empty group's row is removed
 			// in place, and the group list is rebound.
 			if (e.ColumnIndex == dgv_client.Columns [col_delete.Name].Index){
-				DatabaseAccess OIni = new DatabaseAccess ();
+				DatabaseAccess db = new DatabaseAccess ();
 				if (dgv_client.Rows [click_state.RowIndex].Cells [col_kind.Name].Value.ToString () == StringLookup.jf (529242720)){
-					int host_count = Helpers.strToInt (OIni.selectScalar (StringLookup.jf (529243334) + Id));
+					int host_count = Helpers.strToInt (db.selectScalar (StringLookup.jf (529243334) + Id));
 					if (chb_delete_hosts.Checked){
 						if (host_count == 0){
 							MessageBox.Show (StringLookup.jf (529243271));
@@ -1086,7 +1086,7 @@ public sealed partial class PageManagerControl : UserControl {
 						}
 						string confirm_text = StringLookup.jf (529243306) + dgv_client.Rows [click_state.RowIndex].Cells [col_name.Name].Value.ToString () + StringLookup.jf (529243975) + host_count + StringLookup.jf (529243978);
 						if (MessageBox.Show (confirm_text, StringLookup.jf (529243999), MessageBoxButtons.YesNo) == DialogResult.Yes){
-							OIni.executeNonQuery (StringLookup.jf (529244010) + Id);
+							db.executeNonQuery (StringLookup.jf (529244010) + Id);
 							ReloadEntries (string.Empty, string.Empty);
 						}
 					}else{
@@ -1095,18 +1095,18 @@ public sealed partial class PageManagerControl : UserControl {
 							return;
 						}
 						if (MessageBox.Show (StringLookup.jf (529244141) + dgv_client.Rows [click_state.RowIndex].Cells [col_name.Name].Value.ToString () + StringLookup.jf (529244152), StringLookup.jf (529244035), MessageBoxButtons.YesNo) == DialogResult.Yes){
-							OIni.executeNonQuery (StringLookup.jf (529244050) + Id);
+							db.executeNonQuery (StringLookup.jf (529244050) + Id);
 							dgv_client.Rows.RemoveAt (e.RowIndex);
 							row_hosts.RemoveAt (e.RowIndex);
 							group_bind ();
 						}
 					}
 				}else if (MessageBox.Show (StringLookup.jf (529244141) + dgv_client.Rows [click_state.RowIndex].Cells [col_name.Name].Value.ToString () + StringLookup.jf (529244152), StringLookup.jf (529244035), MessageBoxButtons.YesNo) == DialogResult.Yes){
-					OIni.executeNonQuery (StringLookup.jf (529243712) + Id);
+					db.executeNonQuery (StringLookup.jf (529243712) + Id);
 					dgv_client.Rows.RemoveAt (e.RowIndex);
 					row_hosts.RemoveAt (e.RowIndex);
 				}
-				OIni.close ();
+				db.close ();
 			}
 		}
 	}
@@ -1159,9 +1159,9 @@ public sealed partial class PageManagerControl : UserControl {
 			dgv_client.Rows [rowIndex].Cells [col_state.Name].Style.BackColor = Color.White;
 			dgv_client.Rows [rowIndex].Cells [col_state.Name].Style.ForeColor = Color.Black;
 			if (dgv_client.Rows [rowIndex].Cells [col_online.Name].Value.ToString () != StringLookup.jf (529241785)){
-				DatabaseAccess OIni = new DatabaseAccess ();
-				OIni.executeNonQuery (StringLookup.jf (529243708) + dgv_client.Rows [rowIndex].Cells [col_id.Name].Value.ToString ());
-				OIni.close ();
+				DatabaseAccess db = new DatabaseAccess ();
+				db.executeNonQuery (StringLookup.jf (529243708) + dgv_client.Rows [rowIndex].Cells [col_id.Name].Value.ToString ());
+				db.close ();
 				dgv_client.Rows [rowIndex].Cells [col_online.Name].Value = StringLookup.jf (529241785);
 			}
 		}else{
@@ -1169,11 +1169,11 @@ public sealed partial class PageManagerControl : UserControl {
 			dgv_client.Rows [rowIndex].Cells [col_state.Name].Style.BackColor = Color.PaleVioletRed;
 			dgv_client.Rows [rowIndex].Cells [col_state.Name].Style.ForeColor = Color.Black;
 			if (dgv_client.Rows [rowIndex].Cells [col_online.Name].Value.ToString () != StringLookup.jf (529239537)){
-				DatabaseAccess OIni = new DatabaseAccess ();
+				DatabaseAccess db = new DatabaseAccess ();
 				Hashtable offline = new Hashtable ();
 				offline [StringLookup.jf (529242930)] = StringLookup.jf (529239537);
-				OIni.update (StringLookup.jf (529241256), offline, StringLookup.jf (529241927) + Helpers.strToInt (dgv_client.Rows [rowIndex].Cells [col_id.Name].Value.ToString ()));
-				OIni.close ();
+				db.update (StringLookup.jf (529241256), offline, StringLookup.jf (529241927) + Helpers.strToInt (dgv_client.Rows [rowIndex].Cells [col_id.Name].Value.ToString ()));
+				db.close ();
 				dgv_client.Rows [rowIndex].Cells [col_online.Name].Value = StringLookup.jf (529239537);
 			}
 		}
@@ -1241,8 +1241,8 @@ public sealed partial class PageManagerControl : UserControl {
 			return;
 		}
 		if (MessageBox.Show (StringLookup.jf (529244481) + count + StringLookup.jf (529243978), StringLookup.jf (529243999), MessageBoxButtons.YesNo) == DialogResult.Yes){
-			DatabaseAccess OIni = new DatabaseAccess ();
-			int deleted = OIni.executeNonQuery (StringLookup.jf (529244508) + ids + StringLookup.jf (529236726));
+			DatabaseAccess db = new DatabaseAccess ();
+			int deleted = db.executeNonQuery (StringLookup.jf (529244508) + ids + StringLookup.jf (529236726));
 			ReloadEntries (string.Empty, string.Empty);
 			MessageBox.Show (StringLookup.jf (529244430) + deleted + StringLookup.jf (529244445));
 		}
@@ -1281,12 +1281,12 @@ public sealed partial class PageManagerControl : UserControl {
 		int width = 0;
 		int height = 0;
 		if (cbo_rd_tbsize.Text.IndexOf (StringLookup.jf (529240565)) != -1){
-			string[] size_ = Helpers.splitString (cbo_rd_tbsize.Text, StringLookup.jf (529240565));
-			width = Helpers.strToInt (size_[0]);
-			height = Helpers.strToInt (size_[1]);
+			string[] sizes = Helpers.splitString (cbo_rd_tbsize.Text, StringLookup.jf (529240565));
+			width = Helpers.strToInt (sizes[0]);
+			height = Helpers.strToInt (sizes[1]);
 		}
-		DatabaseAccess OIni = new DatabaseAccess ();
-		int result = OIni.executeNonQuery (StringLookup.jf (529244629) + width + StringLookup.jf (529244669) + height);
+		DatabaseAccess db = new DatabaseAccess ();
+		int result = db.executeNonQuery (StringLookup.jf (529244629) + width + StringLookup.jf (529244669) + height);
 		if (result == 0){
 			MessageBox.Show (StringLookup.jf (529244552));
 		}
@@ -1308,8 +1308,8 @@ public sealed partial class PageManagerControl : UserControl {
 		}else if (color_text == StringLookup.jf (529240170)){
 			color = 15;
 		}
-		DatabaseAccess OIni = new DatabaseAccess ();
-		int result = OIni.executeNonQuery (StringLookup.jf (529244587) + color);
+		DatabaseAccess db = new DatabaseAccess ();
+		int result = db.executeNonQuery (StringLookup.jf (529244587) + color);
 		if (result == 0){
 			MessageBox.Show (StringLookup.jf (529244552));
 		}
@@ -1320,10 +1320,10 @@ public sealed partial class PageManagerControl : UserControl {
 		if (chbun_rd_man_size.Checked) {
 			number = 1;
 		}
-		DatabaseAccess OIni = new DatabaseAccess ();
+		DatabaseAccess db = new DatabaseAccess ();
 		// Writes the option straight away. A zero row count means nothing was stored, and a
 		// message is shown.
-		if (OIni.executeNonQuery (StringLookup.jf (529244243) + number) == 0){
+		if (db.executeNonQuery (StringLookup.jf (529244243) + number) == 0){
 			MessageBox.Show (StringLookup.jf (529244552));
 		}
 	}
@@ -1334,8 +1334,8 @@ public sealed partial class PageManagerControl : UserControl {
 		if (chb_StartScreen.Checked) {
 			number = 1;
 		}
-		DatabaseAccess OIni = new DatabaseAccess ();
-		if (OIni.executeNonQuery (StringLookup.jf (529244282) + number) == 0){
+		DatabaseAccess db = new DatabaseAccess ();
+		if (db.executeNonQuery (StringLookup.jf (529244282) + number) == 0){
 			MessageBox.Show (StringLookup.jf (529244552));
 		}
 		// The console option only makes sense with the start-screen option, so its visibility
@@ -1348,8 +1348,8 @@ public sealed partial class PageManagerControl : UserControl {
 		if (chb_rd_console.Checked) {
 			number = 1;
 		}
-		DatabaseAccess OIni = new DatabaseAccess ();
-		if (OIni.executeNonQuery (StringLookup.jf (529244195) + number) == 0){
+		DatabaseAccess db = new DatabaseAccess ();
+		if (db.executeNonQuery (StringLookup.jf (529244195) + number) == 0){
 			MessageBox.Show (StringLookup.jf (529244552));
 		}
 	}
