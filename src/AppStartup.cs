@@ -81,7 +81,7 @@ internal static class AppStartup
             {
                 // A process counts as a match by upper-cased name or by an exact main window
                 // title.
-                if (processes[i].ProcessName.ToString().ToUpper() == processName || processes[i].MainWindowTitle == AppStartup.AppTitle)
+                if (processes[i].ProcessName.ToUpper() == processName || processes[i].MainWindowTitle == AppStartup.AppTitle)
                 {
                     System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OKCancel;
                     System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(AppStartup.AppTitle + StringLookup.jf(529261179), StringLookup.jf(529261254), buttons);
@@ -92,7 +92,7 @@ internal static class AppStartup
                         // instead.
                         if (processes[i].MainWindowHandle.ToInt32() == 0)
                         {
-                            AppStartup.WindowEnumProc callback = new AppStartup.WindowEnumProc(AppStartup.CloseMatchingWindow);
+                            AppStartup.WindowEnumProc callback = new AppStartup.WindowEnumProc(AppStartup.ActivateMatchingWindow);
                             AppStartup.EnumWindows(callback, 0);
                         }
                         else
@@ -113,7 +113,7 @@ internal static class AppStartup
     /// EnumWindows callback that activates the first window whose title contains the search key.
     /// Returning false stops the enumeration at that window.
     /// </summary>
-    public static bool CloseMatchingWindow(System.IntPtr windowHandle, int param)
+    public static bool ActivateMatchingWindow(System.IntPtr windowHandle, int param)
     {
         // GetWindowText truncates to the buffer size, leaving at most 99 characters. The key must
         // fall within that many characters of the title.

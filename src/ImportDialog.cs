@@ -273,7 +273,7 @@ public sealed class ImportDialog : System.Windows.Forms.Form
         string targetPath = System.String.Empty;
         if (result == System.Windows.Forms.DialogResult.OK)
         {
-            targetPath = saveDialog.FileName.ToString();
+            targetPath = saveDialog.FileName;
             System.IO.File.Copy(templatePath, targetPath, true);
         }
     }

@@ -57,8 +57,8 @@ public sealed partial class MainForm : Form
         // The main window stays hidden while the splash is up. It is shown again only on the
         // password path, below.
         this.Hide();
-        SplashForm mm = new SplashForm(); // 初始化载动画
-        mm.Show(); // 显示载画
+        SplashForm splash = new SplashForm(); // 初始化载动画
+        splash.Show(); // 显示载画
 
         this.Text = AppStartup.WindowSearchKey;
         notifyIcon1.Text = AppStartup.AppTitle;
@@ -75,10 +75,9 @@ public sealed partial class MainForm : Form
         if (Helpers.strToInt(dbDr[StringLookup.Decode(529250734)].ToString()) == 1)
         {
             this.Hide();
-            mm.Hide();
-            PasswordPromptForm no = new PasswordPromptForm();
-            DialogResult dr = no.ShowDialog();
-            if (dr == DialogResult.OK)
+            splash.Hide();
+            PasswordPromptForm passwordForm = new PasswordPromptForm();
+            if (passwordForm.ShowDialog() == DialogResult.OK)
             {
                 this.Show();
             }
@@ -92,7 +91,7 @@ public sealed partial class MainForm : Form
         }
         // isUsePush gates timer2_Tick, MouseEnter and MouseLeave. It is read again after the
         // settings dialog.
-        this.isUsePush = Helpers.strToInt(dbDr["isUsePush"].ToString()) == 1 ? true : false;
+        this.isUsePush = Helpers.strToInt(dbDr["isUsePush"].ToString()) == 1;
         // 增加名片功能
         if (Helpers.strToInt(dbDr["isShowNp"].ToString()) == 1)
         {
@@ -100,14 +99,14 @@ public sealed partial class MainForm : Form
             linkLabel7.Text = dbDr["npName"].ToString();
             // Tag is set only on this branch, and linkLabel7 is visible only then. That is what
             // keeps linkLabel7_Click from seeing a null Tag.
-            linkLabel7.Tag = (String)dbDr["npLink"].ToString();
+            linkLabel7.Tag = dbDr["npLink"].ToString();
         }
         else
         {
             linkLabel7.Visible = false;
         }
 
-        mm.Hide();
+        splash.Hide();
     }
 
     #region Form1_FormClosing
@@ -555,9 +554,8 @@ public sealed partial class MainForm : Form
     #region linkLabel1_Click
     private void linkLabel1_Click(object sender, EventArgs e)
     {
-        ReleaseNotesDialog cu = new ReleaseNotesDialog(AppStartup.ExtraNoteOne);
-        DialogResult dr = cu.ShowDialog();
-        if (dr == DialogResult.OK)
+        ReleaseNotesDialog notesDialog = new ReleaseNotesDialog(AppStartup.ExtraNoteOne);
+        if (notesDialog.ShowDialog() == DialogResult.OK)
         {
             checkUpdate();
         }
@@ -637,7 +635,7 @@ public sealed partial class MainForm : Form
                         // than the stored one. pictureBox2 is shown only when that revision is
                         // also newer than BuildNumber.
                         db.executeNonQuery(StringLookup.Decode(529255911) + db.escape(parts[1]) + StringLookup.Decode(529255817) + db.escape(parts[2]) + StringLookup.Decode(529255843) + db.escape(appVersion) + StringLookup.Decode(529255866) + db.escape(newVersion) + StringLookup.Decode(529238216));
-                        linkLabel11.Text = parts[1].ToString();
+                        linkLabel11.Text = parts[1];
                         if (parts[2].CompareTo(AppStartup.BuildNumber.ToString()) == 1)
                         {
                             pictureBox2.Visible = true;
@@ -885,19 +883,19 @@ public sealed partial class MainForm : Form
     #region linkLabel6_Click -- 
     private void linkLabel6_Click(object sender, EventArgs e)
     {
-        SettingsForm cp = new SettingsForm();
-        DialogResult dr = cp.ShowDialog();
-        cp.Dispose();
+        SettingsForm settingsForm = new SettingsForm();
+        DialogResult dr = settingsForm.ShowDialog();
+        settingsForm.Dispose();
         if (dr == DialogResult.OK)
         {
             DatabaseAccess db = new DatabaseAccess();
             DataRow dbDr = db.selectOne(StringLookup.Decode(529257141));
-            this.isUsePush = Helpers.strToInt(dbDr["isUsePush"].ToString()) == 1 ? true : false;
+            this.isUsePush = Helpers.strToInt(dbDr["isUsePush"].ToString()) == 1;
             if (Helpers.strToInt(dbDr["isShowNp"].ToString()) == 1)
             {
                 linkLabel7.Visible = true;
                 linkLabel7.Text = dbDr["npName"].ToString();
-                linkLabel7.Tag = (String)dbDr["npLink"].ToString();
+                linkLabel7.Tag = dbDr["npLink"].ToString();
             }
             else
             {
@@ -914,17 +912,16 @@ public sealed partial class MainForm : Form
     #region buttonExport_Click
     private void buttonExport_Click(object sender, EventArgs e)
     {
-        ExportForm ef = new ExportForm();
-        DialogResult dr = ef.ShowDialog();
+        ExportForm exportForm = new ExportForm();
+        exportForm.ShowDialog();
     }
     #endregion
 
     #region linkLabel9_Click
     private void linkLabel9_Click(object sender, EventArgs e)
     {
-        PageManagerForm cc = new PageManagerForm();
-        DialogResult dr = cc.ShowDialog();
-        if (dr == DialogResult.OK)
+        PageManagerForm pageManagerForm = new PageManagerForm();
+        if (pageManagerForm.ShowDialog() == DialogResult.OK)
         {
             // Empty arguments reload every entry after the page manager reports a change.
             oT.ReloadEntries(String.Empty, String.Empty);

@@ -15,8 +15,7 @@ public sealed class SettingsPanel : UserControl
     {
         var dataAccess = new DatabaseAccess();
         var dataRow = dataAccess.selectOne(StringLookup.jf(60055078));
-        bool @checked = Helpers.strToInt(dataRow["async_title"].ToString()) == 1;
-        if (@checked)
+        if (Helpers.strToInt(dataRow["async_title"].ToString()) == 1)
         {
             this.checkBox6.Checked = true;
         }
