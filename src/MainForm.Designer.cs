@@ -133,7 +133,7 @@ partial class MainForm
         // pictureBox2
         // 
         this.pictureBox2.Cursor = System.Windows.Forms.Cursors.Hand;
-        this.pictureBox2.Image = ((System.Drawing.Image)(Resources2.GetBitmap7()));
+        this.pictureBox2.Image = Resources.GetBitmap7();
         this.pictureBox2.Location = new System.Drawing.Point(985, 588);
         this.pictureBox2.Name = "pictureBox2";
         this.pictureBox2.Size = new System.Drawing.Size(71, 28);
@@ -309,7 +309,7 @@ partial class MainForm
         // pictureBox3
         // 
         this.pictureBox3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-        this.pictureBox3.Image = ((System.Drawing.Image)(Resources2.GetBitmap17()));
+        this.pictureBox3.Image = Resources.GetBitmap17();
         this.pictureBox3.Location = new System.Drawing.Point(808, 0);
         this.pictureBox3.Name = "pictureBox3";
         this.pictureBox3.Size = new System.Drawing.Size(250, 240);
@@ -421,8 +421,8 @@ partial class MainForm
         // 
         this.pictureBox_faq.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
         this.pictureBox_faq.Cursor = System.Windows.Forms.Cursors.Hand;
-        this.pictureBox_faq.Image = ((System.Drawing.Image)(Resources2.GetBitmap15()));
-        this.pictureBox_faq.InitialImage = ((System.Drawing.Image)(Resources2.GetBitmap14()));
+        this.pictureBox_faq.Image = Resources.GetBitmap15();
+        this.pictureBox_faq.InitialImage = Resources.GetBitmap14();
         this.pictureBox_faq.Location = new System.Drawing.Point(58, 2);
         this.pictureBox_faq.Name = "pictureBox_faq";
         this.pictureBox_faq.Size = new System.Drawing.Size(19, 19);
@@ -435,8 +435,8 @@ partial class MainForm
         // 
         this.pictureBox10.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
         this.pictureBox10.Cursor = System.Windows.Forms.Cursors.Hand;
-        this.pictureBox10.Image = ((System.Drawing.Image)(Resources2.GetBitmap9()));
-        this.pictureBox10.InitialImage = ((System.Drawing.Image)(Resources2.GetBitmap14()));
+        this.pictureBox10.Image = Resources.GetBitmap9();
+        this.pictureBox10.InitialImage = Resources.GetBitmap14();
         this.pictureBox10.Location = new System.Drawing.Point(183, 2);
         this.pictureBox10.Name = "pictureBox10";
         this.pictureBox10.Size = new System.Drawing.Size(19, 19);
@@ -448,8 +448,8 @@ partial class MainForm
         // 
         this.pictureBox_explain.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
         this.pictureBox_explain.Cursor = System.Windows.Forms.Cursors.Hand;
-        this.pictureBox_explain.Image = ((System.Drawing.Image)(Resources2.GetBitmap8()));
-        this.pictureBox_explain.InitialImage = ((System.Drawing.Image)(Resources2.GetBitmap14()));
+        this.pictureBox_explain.Image = Resources.GetBitmap8();
+        this.pictureBox_explain.InitialImage = Resources.GetBitmap14();
         this.pictureBox_explain.Location = new System.Drawing.Point(158, 2);
         this.pictureBox_explain.Name = "pictureBox_explain";
         this.pictureBox_explain.Size = new System.Drawing.Size(19, 19);
@@ -461,8 +461,8 @@ partial class MainForm
         // 
         this.pictureBox_battle.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
         this.pictureBox_battle.Cursor = System.Windows.Forms.Cursors.Hand;
-        this.pictureBox_battle.Image = ((System.Drawing.Image)(Resources2.GetBitmap11()));
-        this.pictureBox_battle.InitialImage = ((System.Drawing.Image)(Resources2.GetBitmap14()));
+        this.pictureBox_battle.Image = Resources.GetBitmap11();
+        this.pictureBox_battle.InitialImage = Resources.GetBitmap14();
         this.pictureBox_battle.Location = new System.Drawing.Point(133, 2);
         this.pictureBox_battle.Name = "pictureBox_battle";
         this.pictureBox_battle.Size = new System.Drawing.Size(19, 19);
@@ -474,8 +474,8 @@ partial class MainForm
         // 
         this.pictureBox_about.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
         this.pictureBox_about.Cursor = System.Windows.Forms.Cursors.Hand;
-        this.pictureBox_about.Image = ((System.Drawing.Image)(Resources2.GetBitmap12()));
-        this.pictureBox_about.InitialImage = ((System.Drawing.Image)(Resources2.GetBitmap14()));
+        this.pictureBox_about.Image = Resources.GetBitmap12();
+        this.pictureBox_about.InitialImage = Resources.GetBitmap14();
         this.pictureBox_about.Location = new System.Drawing.Point(108, 2);
         this.pictureBox_about.Name = "pictureBox_about";
         this.pictureBox_about.Size = new System.Drawing.Size(19, 19);
@@ -487,8 +487,8 @@ partial class MainForm
         // 
         this.pictureBox_home.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
         this.pictureBox_home.Cursor = System.Windows.Forms.Cursors.Hand;
-        this.pictureBox_home.Image = ((System.Drawing.Image)(Resources2.GetBitmap14()));
-        this.pictureBox_home.InitialImage = ((System.Drawing.Image)(Resources2.GetBitmap14()));
+        this.pictureBox_home.Image = Resources.GetBitmap14();
+        this.pictureBox_home.InitialImage = Resources.GetBitmap14();
         this.pictureBox_home.Location = new System.Drawing.Point(83, 2);
         this.pictureBox_home.Name = "pictureBox_home";
         this.pictureBox_home.Size = new System.Drawing.Size(19, 19);
