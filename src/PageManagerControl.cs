@@ -20,8 +20,8 @@ public sealed partial class PageManagerControl : UserControl {
 	private GroupBox gb_group;
 	private Button btn_group_clear;
 	private Button btn_group_save;
-	private TextBox txt_rd_default_port;
-	private Label lb_group_port;
+	private TextBox txt_group_sort;
+	private Label lb_group_sort;
 	private TextBox txt_code;
 	private Label lb_group_name;
 	private TextBox txt_find;
@@ -45,8 +45,8 @@ public sealed partial class PageManagerControl : UserControl {
 	private Label lb_host;
 	private ComboBox cbo_rd_tbsize;
 	private Label lb_resolution;
-	private TextBox txt_vnc_default_port;
-	private Label lb_host_port;
+	private TextBox txt_host_sort;
+	private Label lb_host_sort;
 	private GroupBox gb_setting;
 	private ComboBox cbo_vnc_color_modle;
 	private Label lb_color;
@@ -90,7 +90,7 @@ public sealed partial class PageManagerControl : UserControl {
 	private DataGridViewTextBoxColumn col_expire;
 	private DataGridViewTextBoxColumn col_remark;
 	private DataGridViewTextBoxColumn col_state;
-	private DataGridViewTextBoxColumn col_port;
+	private DataGridViewTextBoxColumn col_sort;
 	private DataGridViewButtonColumn col_connect;
 	private DataGridViewButtonColumn col_edit;
 	private DataGridViewButtonColumn col_delete;
@@ -157,11 +157,11 @@ public sealed partial class PageManagerControl : UserControl {
 		ReloadEntries (string.Empty, string.Empty);
 		group_bind ();
 		cbo_group.Text = db.selectValue (StringLookup.jf (529239698), StringLookup.jf (529239714), string.Empty);
-		// The suggested default port is the stored value plus 10, for example 20 gives 30. The
+		// The suggested sort order is the stored value plus 10, for example 20 gives 30. The
 		// same rule is repeated in client_clear, btn_add_Click, host_clear and
 		// btn_host_save_Click.
-		txt_rd_default_port.Text = (Helpers.strToInt (db.selectOne (StringLookup.jf (529239739))[0].ToString ()) + 10).ToString ();
-		txt_vnc_default_port.Text = (Helpers.strToInt (db.selectOne (StringLookup.jf (529240425))[0].ToString ()) + 10).ToString ();
+		txt_group_sort.Text = (Helpers.strToInt (db.selectOne (StringLookup.jf (529239739))[0].ToString ()) + 10).ToString ();
+		txt_host_sort.Text = (Helpers.strToInt (db.selectOne (StringLookup.jf (529240425))[0].ToString ()) + 10).ToString ();
 		dt_expire.CustomFormat = StringLookup.jf (529237245);
 		dt_expire.Format = DateTimePickerFormat.Custom;
 		dt_expire.ShowUpDown = true;
@@ -256,10 +256,10 @@ public sealed partial class PageManagerControl : UserControl {
 		}
 		DatabaseAccess db = new DatabaseAccess ();
 		int id = Helpers.strToInt (txt_group_id.Text);
-		int default_port = Helpers.strToInt(txt_rd_default_port.Text);
-		// A port of 0 or an unreadable one falls back to the stored default plus 10.
-		if (default_port == 0){
-			default_port = Helpers.strToInt (db.selectOne (StringLookup.jf (529239739))[0].ToString ()) + 10;
+		int sort_order = Helpers.strToInt(txt_group_sort.Text);
+		// A sort order of 0 or an unreadable one falls back to the stored default plus 10.
+		if (sort_order == 0){
+			sort_order = Helpers.strToInt (db.selectOne (StringLookup.jf (529239739))[0].ToString ()) + 10;
 		}
 		// The duplicate-name check leaves out the group's own id. For a new group the id is 0.
 		DataRow dro_exist = db.selectOne (StringLookup.jf (529240258) + db.escape (txt_code.Text) + StringLookup.jf (529240315) + id);
@@ -272,14 +272,14 @@ public sealed partial class PageManagerControl : UserControl {
 		Hashtable group_values = new Hashtable();
 		group_values[StringLookup.jf (529240247)] = Helpers.dateNow (string.Empty);
 		group_values[StringLookup.jf (529240902)] = txt_code.Text;
-		group_values[StringLookup.jf (529240919)] = default_port;
+		group_values[StringLookup.jf (529240919)] = sort_order;
 		if (id > 0) {
 			if (db.update (StringLookup.jf (529240933), group_values, StringLookup.jf (529240944) + id)) {
 				int rowIndex = Helpers.strToInt (txt_group_row.Text);
 				// txt_group_row was set by rd_query when Edit was clicked. It must still point at
 				// the same row, so the grid must not have been reloaded in between.
 				dgv_client.Rows [rowIndex].Cells [col_name.Name].Value = StringLookup.jf (529240852) + txt_code.Text + StringLookup.jf (529240863);
-				dgv_client.Rows [rowIndex].Cells [col_port.Name].Value = default_port;
+				dgv_client.Rows [rowIndex].Cells [col_sort.Name].Value = sort_order;
 				client_clear ();
 				group_bind ();
 				return;
@@ -290,7 +290,7 @@ public sealed partial class PageManagerControl : UserControl {
 		group_values[StringLookup.jf (529241058)] = Helpers.dateNow (string.Empty);
 		db.insert (StringLookup.jf (529240933), group_values);
 		id = db.maxValue (StringLookup.jf (529240933), StringLookup.jf (529241072));
-		add_group_row (id, txt_code.Text, default_port);
+		add_group_row (id, txt_code.Text, sort_order);
 		client_clear ();
 		group_bind ();
 	}
@@ -310,7 +310,7 @@ public sealed partial class PageManagerControl : UserControl {
 		txt_group_id.Text = string.Empty;
 		txt_code.Text = string.Empty;
 		DatabaseAccess db = new DatabaseAccess ();
-		txt_rd_default_port.Text = (Helpers.strToInt (db.selectOne (StringLookup.jf (529239739))[0].ToString ()) + 10).ToString ();
+		txt_group_sort.Text = (Helpers.strToInt (db.selectOne (StringLookup.jf (529239739))[0].ToString ()) + 10).ToString ();
 	}
 
 	/// <summary>
@@ -329,7 +329,7 @@ public sealed partial class PageManagerControl : UserControl {
 		txt_group_row.Text = rowIndex.ToString();
 		txt_group_id.Text = dro[StringLookup.jf (529241072)].ToString();
 		txt_code.Text = dro[StringLookup.jf (529240902)].ToString();
-		txt_rd_default_port.Text = dro[StringLookup.jf (529240919)].ToString();
+		txt_group_sort.Text = dro[StringLookup.jf (529240919)].ToString();
 	}
 
 	/// <summary>
@@ -372,7 +372,7 @@ public sealed partial class PageManagerControl : UserControl {
 		string btn_name = ((Button)sender).Name;
 		DatabaseAccess db = new DatabaseAccess ();
 		int id = Helpers.strToInt (txt_host_id.Text);
-		int host_port = Helpers.strToInt (txt_vnc_default_port.Text);
+		int sort_order = Helpers.strToInt (txt_host_sort.Text);
 		int group_id = 0;
 		// The duplicate check leaves out the host's own id, so re-saving an unchanged host does
 		// not match itself. A match only warns: OK continues and saves anyway.
@@ -383,10 +383,10 @@ public sealed partial class PageManagerControl : UserControl {
 				return;
 			}
 		}
-		// A zero or unreadable port in the lower box falls back to the stored default plus 10, the
+		// A zero or unreadable sort order falls back to the stored default plus 10, the
 		// same rule the clear and load paths use.
-		if (host_port == 0){
-			host_port = Helpers.strToInt (db.selectOne (StringLookup.jf (529240425))[0].ToString ()) + 10;
+		if (sort_order == 0){
+			sort_order = Helpers.strToInt (db.selectOne (StringLookup.jf (529240425))[0].ToString ()) + 10;
 		}
 		// The group is looked up by its display name, because cbo_group holds names only. A name
 		// with no matching row stops the save.
@@ -433,7 +433,7 @@ public sealed partial class PageManagerControl : UserControl {
 		host_values [StringLookup.jf (529241321)] = is_ssh;
 		host_values [StringLookup.jf (529241336)] = port_in_name;
 		host_values [StringLookup.jf (529241236)] = txt_remark.Text;
-		host_values [StringLookup.jf (529241242)] = host_port;
+		host_values [StringLookup.jf (529241242)] = sort_order;
 		// Updating patches the existing grid row in place, using the row index kept in
 		// txt_host_row by host_query. That index is only valid while the grid has not been rebuilt
 		// since Edit was clicked.
@@ -451,7 +451,7 @@ public sealed partial class PageManagerControl : UserControl {
 				}
 				dgv_client.Rows [rowIndex].Cells [col_expire.Name].Value = expire + expire_text;
 				dgv_client.Rows [rowIndex].Cells [col_remark.Name].Value = txt_remark.Text;
-				dgv_client.Rows [rowIndex].Cells [col_port.Name].Value = host_port;
+				dgv_client.Rows [rowIndex].Cells [col_sort.Name].Value = sort_order;
 				dgv_client.Rows [rowIndex].Cells [col_type.Name].Value = rd_type;
 				dgv_client.Rows [rowIndex].Cells [col_rdp_port.Name].Value = txt_rdp_port.Text;
 				dgv_client.Rows [rowIndex].Cells [col_mstsc.Name].Value = use_mstsc;
@@ -476,7 +476,7 @@ public sealed partial class PageManagerControl : UserControl {
 			// The new id is read back after the insert so the grid row and an immediate connect
 			// can refer to it.
 			id = db.maxValue (StringLookup.jf (529241256), StringLookup.jf (529242085));
-			add_host_row (id, txt_host.Text, expire, txt_remark.Text, host_port, rd_type, txt_rdp_port.Text, use_mstsc, is_ssh, port_in_name, Helpers.strToInt (txt_port.Text), group_id);
+			add_host_row (id, txt_host.Text, expire, txt_remark.Text, sort_order, rd_type, txt_rdp_port.Text, use_mstsc, is_ssh, port_in_name, Helpers.strToInt (txt_port.Text), group_id);
 			host_clear ();
 			if (btn_name == btn_save_connect.Name){
 				host_connect (id);
@@ -607,7 +607,7 @@ public sealed partial class PageManagerControl : UserControl {
 		chb_port_in_name.Checked = false;
 		chb_use_mstsc.Checked = false;
 		txt_remark.Text = string.Empty;
-		txt_vnc_default_port.Text = (Helpers.strToInt (db.selectOne (StringLookup.jf (529240425))[0].ToString ()) + 10).ToString ();
+		txt_host_sort.Text = (Helpers.strToInt (db.selectOne (StringLookup.jf (529240425))[0].ToString ()) + 10).ToString ();
 	}
 
 	/// <summary>
@@ -687,7 +687,7 @@ public sealed partial class PageManagerControl : UserControl {
 			chb_use_mstsc.Checked = false;
 		}
 		txt_remark.Text = dro [StringLookup.jf (529241236)].ToString ();
-		txt_vnc_default_port.Text = dro [StringLookup.jf (529241242)].ToString ();
+		txt_host_sort.Text = dro [StringLookup.jf (529241242)].ToString ();
 	}
 
 	/// <summary>
@@ -925,7 +925,7 @@ public sealed partial class PageManagerControl : UserControl {
 		probe_start ();
 	}
 
-	private void add_group_row (int Id, string group_name, int port){
+	private void add_group_row (int Id, string group_name, int sort_order){
 		// Grid row for a newly added group. It has no cells after delete, and its row_hosts entry
 		// is the same placeholder ReloadEntries uses for groups.
 		DataGridViewRow dgvrow = new DataGridViewRow ();
@@ -939,7 +939,7 @@ public sealed partial class PageManagerControl : UserControl {
 		dgvrow.Cells.Add (new DataGridViewTextBoxCell { Value = string.Empty });
 		dgvrow.Cells.Add (new DataGridViewTextBoxCell { Value = string.Empty });
 		dgvrow.Cells.Add (new DataGridViewTextBoxCell { Value = string.Empty });
-		dgvrow.Cells.Add (new DataGridViewTextBoxCell { Value = port });
+		dgvrow.Cells.Add (new DataGridViewTextBoxCell { Value = sort_order });
 		dgvrow.Cells.Add (new DataGridViewTextBoxCell { Value = string.Empty });
 		dgvrow.Cells.Add (new DataGridViewButtonCell { Value = StringLookup.jf (529243074) });
 		dgvrow.Cells.Add (new DataGridViewButtonCell { Value = StringLookup.jf (529243095) });
@@ -949,7 +949,7 @@ public sealed partial class PageManagerControl : UserControl {
 		SendKeys.Send (StringLookup.jf (529243456));
 	}
 
-	private void add_host_row (int Id, string host, string expire, string remark, int port, int rd_type, string rdp_port, int use_mstsc, int is_ssh, int port_in_name, int host_port, int group_id){
+	private void add_host_row (int Id, string host, string expire, string remark, int sort_order, int rd_type, string rdp_port, int use_mstsc, int is_ssh, int port_in_name, int port, int group_id){
 		DataGridViewRow dgvrow = new DataGridViewRow ();
 		// Builds a grid row for a host that was just inserted, in the same column order as
 		// ReloadEntries. The number cell shows a red marker instead of a running number until the
@@ -962,7 +962,7 @@ public sealed partial class PageManagerControl : UserControl {
 		dgvrow.Cells.Add (new DataGridViewTextBoxCell { Value = StringLookup.jf (529242921) });
 		dgvrow.Cells.Add (new DataGridViewTextBoxCell { Value = StringLookup.jf (529242741) });
 		dgvrow.Cells.Add (new DataGridViewTextBoxCell {
-			Value = host + (port_in_name == 1 ? StringLookup.jf (529240111) + host_port : string.Empty),
+			Value = host + (port_in_name == 1 ? StringLookup.jf (529240111) + port : string.Empty),
 			ToolTipText = StringLookup.jf (529242788)
 		});
 		string expire_text = expire_tip (expire);
@@ -974,7 +974,7 @@ public sealed partial class PageManagerControl : UserControl {
 		dgvrow.Cells.Add (expire_cell);
 		dgvrow.Cells.Add (new DataGridViewTextBoxCell { Value = remark });
 		dgvrow.Cells.Add (new DataGridViewTextBoxCell { Value = StringLookup.jf (529243494) });
-		dgvrow.Cells.Add (new DataGridViewTextBoxCell { Value = port });
+		dgvrow.Cells.Add (new DataGridViewTextBoxCell { Value = sort_order });
 		dgvrow.Cells.Add (new DataGridViewButtonCell { Value = is_ssh == 1 ? StringLookup.jf (529241917) : StringLookup.jf (529241896) });
 		dgvrow.Cells.Add (new DataGridViewButtonCell { Value = StringLookup.jf (529243074) });
 		dgvrow.Cells.Add (new DataGridViewButtonCell { Value = StringLookup.jf (529243095) });
@@ -1391,7 +1391,7 @@ public sealed partial class PageManagerControl : UserControl {
 		col_expire = new DataGridViewTextBoxColumn ();
 		col_remark = new DataGridViewTextBoxColumn ();
 		col_state = new DataGridViewTextBoxColumn ();
-		col_port = new DataGridViewTextBoxColumn ();
+		col_sort = new DataGridViewTextBoxColumn ();
 		col_connect = new DataGridViewButtonColumn ();
 		col_edit = new DataGridViewButtonColumn ();
 		col_delete = new DataGridViewButtonColumn ();
@@ -1404,8 +1404,8 @@ public sealed partial class PageManagerControl : UserControl {
 		txt_group_id = new TextBox ();
 		btn_group_clear = new Button ();
 		btn_group_save = new Button ();
-		txt_rd_default_port = new TextBox ();
-		lb_group_port = new Label ();
+		txt_group_sort = new TextBox ();
+		lb_group_sort = new Label ();
 		txt_code = new TextBox ();
 		lb_group_name = new Label ();
 		txt_find = new TextBox ();
@@ -1440,8 +1440,8 @@ public sealed partial class PageManagerControl : UserControl {
 		lb_group = new Label ();
 		txt_host_id = new TextBox ();
 		txt_host = new TextBox ();
-		txt_vnc_default_port = new TextBox ();
-		lb_host_port = new Label ();
+		txt_host_sort = new TextBox ();
+		lb_host_sort = new Label ();
 		txt_remark = new TextBox ();
 		btn_host_clear = new Button ();
 		lb_remark = new Label ();
@@ -1495,7 +1495,7 @@ public sealed partial class PageManagerControl : UserControl {
 		dgv_client.ColumnHeadersDefaultCellStyle = headerStyle;
 		dgv_client.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
 		// Cell order in every row built by hand below must follow this column order: check, index,
-		// id, kind, online, name, expire, remark, state, port, connect, edit, delete, type, rdp
+		// id, kind, online, name, expire, remark, state, sort, connect, edit, delete, type, rdp
 		// port, mstsc, group id. Cells are added by position, so reordering here without
 		// reordering those builders shifts every value into the wrong column.
 		dgv_client.Columns.AddRange (new DataGridViewColumn[] {
@@ -1508,7 +1508,7 @@ public sealed partial class PageManagerControl : UserControl {
 			col_expire,
 			col_remark,
 			col_state,
-			col_port,
+			col_sort,
 			col_connect,
 			col_edit,
 			col_delete,
@@ -1618,13 +1618,13 @@ public sealed partial class PageManagerControl : UserControl {
 		col_state.SortMode = DataGridViewColumnSortMode.NotSortable;
 		col_state.Width = 50;
 		//
-		// col_port
+		// col_sort
 		//
-		col_port.HeaderText = StringLookup.jf (529245036);
-		col_port.Name = StringLookup.jf (529240870);
-		col_port.ReadOnly = true;
-		col_port.SortMode = DataGridViewColumnSortMode.NotSortable;
-		col_port.Width = 45;
+		col_sort.HeaderText = StringLookup.jf (529245036);
+		col_sort.Name = StringLookup.jf (529240870);
+		col_sort.ReadOnly = true;
+		col_sort.SortMode = DataGridViewColumnSortMode.NotSortable;
+		col_sort.Width = 45;
 		//
 		// col_connect
 		//
@@ -1681,8 +1681,8 @@ public sealed partial class PageManagerControl : UserControl {
 		gb_group.Controls.Add (txt_group_id);
 		gb_group.Controls.Add (btn_group_clear);
 		gb_group.Controls.Add (btn_group_save);
-		gb_group.Controls.Add (txt_rd_default_port);
-		gb_group.Controls.Add (lb_group_port);
+		gb_group.Controls.Add (txt_group_sort);
+		gb_group.Controls.Add (lb_group_sort);
 		gb_group.Controls.Add (txt_code);
 		gb_group.Controls.Add (lb_group_name);
 		gb_group.Font = new Font (StringLookup.jf (529239775), 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
@@ -1729,22 +1729,22 @@ public sealed partial class PageManagerControl : UserControl {
 		btn_group_save.UseVisualStyleBackColor = true;
 		btn_group_save.Click += new EventHandler (btn_add_Click);
 		//
-		// txt_rd_default_port
+		// txt_group_sort
 		//
-		txt_rd_default_port.Location = new Point (259, 18);
-		txt_rd_default_port.Name = StringLookup.jf (529245097);
-		txt_rd_default_port.Size = new Size (48, 21);
-		txt_rd_default_port.TabIndex = 112;
+		txt_group_sort.Location = new Point (259, 18);
+		txt_group_sort.Name = StringLookup.jf (529245097);
+		txt_group_sort.Size = new Size (48, 21);
+		txt_group_sort.TabIndex = 112;
 		//
-		// lb_group_port
+		// lb_group_sort
 		//
-		lb_group_port.AutoSize = true;
-		lb_group_port.ForeColor = SystemColors.ControlDark;
-		lb_group_port.Location = new Point (209, 21);
-		lb_group_port.Name = StringLookup.jf (529245112);
-		lb_group_port.Size = new Size (53, 12);
-		lb_group_port.TabIndex = 2;
-		lb_group_port.Text = StringLookup.jf (529244751);
+		lb_group_sort.AutoSize = true;
+		lb_group_sort.ForeColor = SystemColors.ControlDark;
+		lb_group_sort.Location = new Point (209, 21);
+		lb_group_sort.Name = StringLookup.jf (529245112);
+		lb_group_sort.Size = new Size (53, 12);
+		lb_group_sort.TabIndex = 2;
+		lb_group_sort.Text = StringLookup.jf (529244751);
 		//
 		// txt_code
 		//
@@ -1854,8 +1854,8 @@ public sealed partial class PageManagerControl : UserControl {
 		gb_rd_set.Controls.Add (lb_group);
 		gb_rd_set.Controls.Add (txt_host_id);
 		gb_rd_set.Controls.Add (txt_host);
-		gb_rd_set.Controls.Add (txt_vnc_default_port);
-		gb_rd_set.Controls.Add (lb_host_port);
+		gb_rd_set.Controls.Add (txt_host_sort);
+		gb_rd_set.Controls.Add (lb_host_sort);
 		gb_rd_set.Controls.Add (txt_remark);
 		gb_rd_set.Controls.Add (btn_host_clear);
 		gb_rd_set.Controls.Add (lb_remark);
@@ -2123,23 +2123,23 @@ public sealed partial class PageManagerControl : UserControl {
 		tool_tip.SetToolTip (txt_host, StringLookup.jf (529245791));
 		txt_host.KeyUp += new KeyEventHandler (txt_host_KeyUp);
 		//
-		// txt_vnc_default_port
+		// txt_host_sort
 		//
-		txt_vnc_default_port.Location = new Point (261, 179);
-		txt_vnc_default_port.Multiline = true;
-		txt_vnc_default_port.Name = StringLookup.jf (529245706);
-		txt_vnc_default_port.Size = new Size (60, 23);
-		txt_vnc_default_port.TabIndex = 127;
+		txt_host_sort.Location = new Point (261, 179);
+		txt_host_sort.Multiline = true;
+		txt_host_sort.Name = StringLookup.jf (529245706);
+		txt_host_sort.Size = new Size (60, 23);
+		txt_host_sort.TabIndex = 127;
 		//
-		// lb_host_port
+		// lb_host_sort
 		//
-		lb_host_port.AutoSize = true;
-		lb_host_port.ForeColor = SystemColors.ControlDark;
-		lb_host_port.Location = new Point (211, 183);
-		lb_host_port.Name = StringLookup.jf (529245733);
-		lb_host_port.Size = new Size (53, 12);
-		lb_host_port.TabIndex = 10;
-		lb_host_port.Text = StringLookup.jf (529244751);
+		lb_host_sort.AutoSize = true;
+		lb_host_sort.ForeColor = SystemColors.ControlDark;
+		lb_host_sort.Location = new Point (211, 183);
+		lb_host_sort.Name = StringLookup.jf (529245733);
+		lb_host_sort.Size = new Size (53, 12);
+		lb_host_sort.TabIndex = 10;
+		lb_host_sort.Text = StringLookup.jf (529244751);
 		//
 		// txt_remark
 		//

@@ -10,7 +10,7 @@ public class ProbeTests
 {
     private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
-    // Columns: check, index, id, kind, online, name, expire, remark, state, port, connect, edit,
+    // Columns: check, index, id, kind, online, name, expire, remark, state, sort, connect, edit,
     // delete, type, rdp port, mstsc, group id.
     private static void AddRow(PageManagerControl control, string kind, string online, string port, string host)
     {
