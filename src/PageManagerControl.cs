@@ -22,7 +22,7 @@ public sealed partial class PageManagerControl : UserControl {
 	private Button btn_group_save;
 	private TextBox txt_group_sort;
 	private Label lb_group_sort;
-	private TextBox txt_code;
+	private TextBox txt_group_name;
 	private Label lb_group_name;
 	private TextBox txt_find;
 	private Label lb_find;
@@ -60,7 +60,7 @@ public sealed partial class PageManagerControl : UserControl {
 	private System.Windows.Forms.Timer timer_refresh;
 	private ToolTip tool_tip;
 	private Button btn_show_pass;
-	private CheckBox chbun_rd_man_size;
+	private CheckBox chb_redirect_drives;
 	private Button btn_find2;
 	private CheckBox chb_rd_console;
 	private TextBox txt_host_row;
@@ -158,7 +158,7 @@ public sealed partial class PageManagerControl : UserControl {
 		group_bind ();
 		cbo_group.Text = db.selectValue (StringLookup.jf (529239698), StringLookup.jf (529239714), string.Empty);
 		// The suggested sort order is the stored value plus 10, for example 20 gives 30. The
-		// same rule is repeated in client_clear, btn_add_Click, host_clear and
+		// same rule is repeated in group_clear, btn_add_Click, host_clear and
 		// btn_host_save_Click.
 		txt_group_sort.Text = (Helpers.strToInt (db.selectOne (StringLookup.jf (529239739))[0].ToString ()) + 10).ToString ();
 		txt_host_sort.Text = (Helpers.strToInt (db.selectOne (StringLookup.jf (529240425))[0].ToString ()) + 10).ToString ();
@@ -202,9 +202,9 @@ public sealed partial class PageManagerControl : UserControl {
 			chb_StartScreen.Checked = false;
 		}
 		if (Helpers.strToInt (dro_set [StringLookup.jf (529240082)].ToString ()) == 1){
-			chbun_rd_man_size.Checked = true;
+			chb_redirect_drives.Checked = true;
 		}else {
-			chbun_rd_man_size.Checked = false;
+			chb_redirect_drives.Checked = false;
 		}
 
 		if (rd_type_value == 2){
@@ -249,9 +249,9 @@ public sealed partial class PageManagerControl : UserControl {
 	/// rebind the group list.
 	/// </summary>
 	private void btn_add_Click(object sender, EventArgs e){
-		if (txt_code.Text == string.Empty){
+		if (txt_group_name.Text == string.Empty){
 			MessageBox.Show(StringLookup.jf (529240119));
-			txt_code.Focus();
+			txt_group_name.Focus();
 			return;
 		}
 		DatabaseAccess db = new DatabaseAccess ();
@@ -262,25 +262,25 @@ public sealed partial class PageManagerControl : UserControl {
 			sort_order = Helpers.strToInt (db.selectOne (StringLookup.jf (529239739))[0].ToString ()) + 10;
 		}
 		// The duplicate-name check leaves out the group's own id. For a new group the id is 0.
-		DataRow dro_exist = db.selectOne (StringLookup.jf (529240258) + db.escape (txt_code.Text) + StringLookup.jf (529240315) + id);
+		DataRow dro_exist = db.selectOne (StringLookup.jf (529240258) + db.escape (txt_group_name.Text) + StringLookup.jf (529240315) + id);
 		if (dro_exist != null){
 			MessageBox.Show(StringLookup.jf (529240212));
-			txt_code.Focus();
+			txt_group_name.Focus();
 			return;
 		}
 
 		Hashtable group_values = new Hashtable();
 		group_values[StringLookup.jf (529240247)] = Helpers.dateNow (string.Empty);
-		group_values[StringLookup.jf (529240902)] = txt_code.Text;
+		group_values[StringLookup.jf (529240902)] = txt_group_name.Text;
 		group_values[StringLookup.jf (529240919)] = sort_order;
 		if (id > 0) {
 			if (db.update (StringLookup.jf (529240933), group_values, StringLookup.jf (529240944) + id)) {
 				int rowIndex = Helpers.strToInt (txt_group_row.Text);
-				// txt_group_row was set by rd_query when Edit was clicked. It must still point at
+				// txt_group_row was set by group_query when Edit was clicked. It must still point at
 				// the same row, so the grid must not have been reloaded in between.
-				dgv_client.Rows [rowIndex].Cells [col_name.Name].Value = StringLookup.jf (529240852) + txt_code.Text + StringLookup.jf (529240863);
+				dgv_client.Rows [rowIndex].Cells [col_name.Name].Value = StringLookup.jf (529240852) + txt_group_name.Text + StringLookup.jf (529240863);
 				dgv_client.Rows [rowIndex].Cells [col_sort.Name].Value = sort_order;
-				client_clear ();
+				group_clear ();
 				group_bind ();
 				return;
 			}
@@ -290,25 +290,25 @@ public sealed partial class PageManagerControl : UserControl {
 		group_values[StringLookup.jf (529241058)] = Helpers.dateNow (string.Empty);
 		db.insert (StringLookup.jf (529240933), group_values);
 		id = db.maxValue (StringLookup.jf (529240933), StringLookup.jf (529241072));
-		add_group_row (id, txt_code.Text, sort_order);
-		client_clear ();
+		add_group_row (id, txt_group_name.Text, sort_order);
+		group_clear ();
 		group_bind ();
 	}
 
 	private void btn_group_clear_Click(object sender, EventArgs e){
-		client_clear();
+		group_clear();
 	}
 
 	/// <summary>
 	/// Returns the group panel to add mode. Emptying the hidden row and id boxes is what makes the
 	/// next save insert rather than update.
 	/// </summary>
-	private void client_clear (){
+	private void group_clear (){
 		gb_group.Text = StringLookup.jf (529240964);
 		btn_group_save.Text = StringLookup.jf (529240971);
 		txt_group_row.Text = string.Empty;
 		txt_group_id.Text = string.Empty;
-		txt_code.Text = string.Empty;
+		txt_group_name.Text = string.Empty;
 		DatabaseAccess db = new DatabaseAccess ();
 		txt_group_sort.Text = (Helpers.strToInt (db.selectOne (StringLookup.jf (529239739))[0].ToString ()) + 10).ToString ();
 	}
@@ -317,7 +317,7 @@ public sealed partial class PageManagerControl : UserControl {
 	/// Fills the group panel for editing. The hidden id and row boxes switch btn_add_Click to
 	/// update mode.
 	/// </summary>
-	private void rd_query(int Id,int rowIndex){
+	private void group_query(int Id,int rowIndex){
 		DatabaseAccess db = new DatabaseAccess ();
 		DataRow dro = db.selectOne (StringLookup.jf (529240990) + Id);
 		if (dro == null){
@@ -328,7 +328,7 @@ public sealed partial class PageManagerControl : UserControl {
 		btn_group_save.Text = StringLookup.jf (529240582);
 		txt_group_row.Text = rowIndex.ToString();
 		txt_group_id.Text = dro[StringLookup.jf (529241072)].ToString();
-		txt_code.Text = dro[StringLookup.jf (529240902)].ToString();
+		txt_group_name.Text = dro[StringLookup.jf (529240902)].ToString();
 		txt_group_sort.Text = dro[StringLookup.jf (529240919)].ToString();
 	}
 
@@ -1065,7 +1065,7 @@ public sealed partial class PageManagerControl : UserControl {
 				// The kind cell tells group rows from host rows, so Edit loads the group panel or
 				// the host panel.
 				if (dgv_client.Rows [click_state.RowIndex].Cells [col_kind.Name].Value.ToString () == StringLookup.jf (529242720)){
-					rd_query (Id, click_state.RowIndex);
+					group_query (Id, click_state.RowIndex);
 					return;
 				}
 				host_query (Id, click_state.RowIndex);
@@ -1317,7 +1317,7 @@ public sealed partial class PageManagerControl : UserControl {
 
 	private void chbun_rd_man_size_CheckedChanged(object sender, EventArgs e){
 		int number = 0;
-		if (chbun_rd_man_size.Checked) {
+		if (chb_redirect_drives.Checked) {
 			number = 1;
 		}
 		DatabaseAccess db = new DatabaseAccess ();
@@ -1406,7 +1406,7 @@ public sealed partial class PageManagerControl : UserControl {
 		btn_group_save = new Button ();
 		txt_group_sort = new TextBox ();
 		lb_group_sort = new Label ();
-		txt_code = new TextBox ();
+		txt_group_name = new TextBox ();
 		lb_group_name = new Label ();
 		txt_find = new TextBox ();
 		lb_find = new Label ();
@@ -1458,7 +1458,7 @@ public sealed partial class PageManagerControl : UserControl {
 		gb_setting = new GroupBox ();
 		btn_mstsc = new Button ();
 		chb_rd_console = new CheckBox ();
-		chbun_rd_man_size = new CheckBox ();
+		chb_redirect_drives = new CheckBox ();
 		chb_StartScreen = new CheckBox ();
 		cbo_vnc_color_modle = new ComboBox ();
 		lb_color = new Label ();
@@ -1683,7 +1683,7 @@ public sealed partial class PageManagerControl : UserControl {
 		gb_group.Controls.Add (btn_group_save);
 		gb_group.Controls.Add (txt_group_sort);
 		gb_group.Controls.Add (lb_group_sort);
-		gb_group.Controls.Add (txt_code);
+		gb_group.Controls.Add (txt_group_name);
 		gb_group.Controls.Add (lb_group_name);
 		gb_group.Font = new Font (StringLookup.jf (529239775), 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
 		gb_group.Location = new Point (710, 61);
@@ -1746,12 +1746,12 @@ public sealed partial class PageManagerControl : UserControl {
 		lb_group_sort.TabIndex = 2;
 		lb_group_sort.Text = StringLookup.jf (529244751);
 		//
-		// txt_code
+		// txt_group_name
 		//
-		txt_code.Location = new Point (70, 19);
-		txt_code.Name = StringLookup.jf (529244764);
-		txt_code.Size = new Size (120, 21);
-		txt_code.TabIndex = 111;
+		txt_group_name.Location = new Point (70, 19);
+		txt_group_name.Name = StringLookup.jf (529244764);
+		txt_group_name.Size = new Size (120, 21);
+		txt_group_name.TabIndex = 111;
 		//
 		// lb_group_name
 		//
@@ -2272,7 +2272,7 @@ public sealed partial class PageManagerControl : UserControl {
 		//
 		gb_setting.Controls.Add (btn_mstsc);
 		gb_setting.Controls.Add (chb_rd_console);
-		gb_setting.Controls.Add (chbun_rd_man_size);
+		gb_setting.Controls.Add (chb_redirect_drives);
 		gb_setting.Controls.Add (chb_StartScreen);
 		gb_setting.Controls.Add (cbo_vnc_color_modle);
 		gb_setting.Controls.Add (lb_color);
@@ -2309,17 +2309,17 @@ public sealed partial class PageManagerControl : UserControl {
 		chb_rd_console.UseVisualStyleBackColor = true;
 		chb_rd_console.CheckedChanged += new EventHandler (chb_rd_console_CheckedChanged);
 		//
-		// chbun_rd_man_size
+		// chb_redirect_drives
 		//
-		chbun_rd_man_size.AutoSize = true;
-		chbun_rd_man_size.Location = new Point (12, 49);
-		chbun_rd_man_size.Name = StringLookup.jf (529246444);
-		chbun_rd_man_size.Size = new Size (96, 16);
-		chbun_rd_man_size.TabIndex = 134;
-		chbun_rd_man_size.Text = StringLookup.jf (529246460);
-		tool_tip.SetToolTip (chbun_rd_man_size, StringLookup.jf (529246345));
-		chbun_rd_man_size.UseVisualStyleBackColor = true;
-		chbun_rd_man_size.CheckedChanged += new EventHandler (chbun_rd_man_size_CheckedChanged);
+		chb_redirect_drives.AutoSize = true;
+		chb_redirect_drives.Location = new Point (12, 49);
+		chb_redirect_drives.Name = StringLookup.jf (529246444);
+		chb_redirect_drives.Size = new Size (96, 16);
+		chb_redirect_drives.TabIndex = 134;
+		chb_redirect_drives.Text = StringLookup.jf (529246460);
+		tool_tip.SetToolTip (chb_redirect_drives, StringLookup.jf (529246345));
+		chb_redirect_drives.UseVisualStyleBackColor = true;
+		chb_redirect_drives.CheckedChanged += new EventHandler (chbun_rd_man_size_CheckedChanged);
 		//
 		// chb_StartScreen
 		//
